@@ -1,0 +1,9 @@
+namespace aQ.Domain.Enums;
+
+public enum AdaptivityType
+{
+    None,
+    OnPartScore,
+    OnTotalScore,
+    OnItemAnswer,
+}

@@ -1,0 +1,10 @@
+namespace aQ.Domain.Models.Management;
+
+/// <summary>
+/// Ftp is 0 and Sftp is 1.
+/// </summary>
+public enum FtpType
+{
+    Ftp,
+    Sftp
+}

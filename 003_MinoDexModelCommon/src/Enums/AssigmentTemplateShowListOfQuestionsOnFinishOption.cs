@@ -1,0 +1,9 @@
+namespace MinoDex.Model.Common.Enums
+{
+    public enum AssigmentTemplateShowListOfQuestionsOnFinishOption
+    {
+        Never = 0,
+        Always = 1,
+        ShowWhenUnansweredQuestions = 2
+    }
+}

@@ -1,0 +1,8 @@
+namespace MinoDex.Model.Common.Enums
+{
+    public enum CalculatorType
+    {
+        Standard = 0,
+        Scientific = 1,
+    }
+}

@@ -1,0 +1,9 @@
+namespace MinoDex.Model.Common.Enums
+{
+    public enum EndMessageType
+    {
+        None = 0,
+        BasedOnPassFail = 1,
+        BasedOnScore = 2
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using MinoDex.Model.AssignmentTemplate;
+
+namespace MinoDex.Model.Context
+{
+    /// <summary>
+    /// Rebuilds each resource in a JSON array as ExternalContentResource or Resource, chosen by its
+    /// "$type" value.
+    /// </summary>
+    public class ResourceListConverter : JsonConverter<List<Resource>>
+    {
+        public override List<Resource> ReadJson(JsonReader reader, Type objectType, List<Resource> existingValue, bool hasExistingValue, JsonSerializer serializer)
+        {
+            JArray array = JArray.Load(reader);
+            var resources = new List<Resource>();
+
+            // Only object entries are read; any other array element is skipped.
+            foreach (JObject obj in array.Children<JObject>())
+            {
+                JToken value;
+                Resource resource;
+                // The type name must match in full, ignoring case; other or absent "$type" values
+                // fall back to the base Resource.
+                if (obj.TryGetValue("$type", StringComparison.OrdinalIgnoreCase, out value) && string.Equals(value.Value<string>(), "MinoDex.Model.AssignmentTemplate.ExternalContentResource, MinoDex.Model", StringComparison.OrdinalIgnoreCase))
+                {
+                    ExternalContentResource webpageResource = obj.ToObject<ExternalContentResource>(serializer);
+                    resources.Add(webpageResource);
+                }
+                else
+                {
+                    resource = obj.ToObject<Resource>(serializer);
+                    resources.Add(resource);
+                }
+
+            }
+            return resources;
+        }
+
+        public override void WriteJson(JsonWriter writer, List<Resource> value, JsonSerializer serializer)
+        {
+            // Written with the serializer's own settings.
+            serializer.Serialize(writer, value);
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace MinoDex.Model.Item.Enums
+{
+    /// <summary>
+    /// Border drawing options.
+    /// </summary>
+    public enum BorderStyle
+    {
+        None,
+        Solid
+    }
+}

@@ -1,0 +1,13 @@
+namespace MinoDex.Model.Item.Enums
+{
+    public enum InvoiceType
+    {
+        /// <summary>
+        /// Invoice kinds.
+        /// </summary>
+        A,
+        P,
+        K,
+        O
+    }
+}

@@ -1,0 +1,9 @@
+namespace MinoDex.Model.Item.ItemParts
+{
+    /// <summary>
+    /// Tabbed content with nothing added to TabContainer.
+    /// </summary>
+    public class Situation : TabContainer
+    {
+                    }
+}

@@ -1,0 +1,43 @@
+using Newtonsoft.Json;
+using System.Linq;
+using MinoDex.Model.Common.Elements;
+using MinoDex.Model.Common.Enums;
+using MinoDex.Model.Item.Behaviors;
+using MinoDex.Model.Item.General;
+using MinoDex.Model.Item.Interactions;
+using MinoDex.Model.Item.ItemParts;
+using MinoDex.Model.Item.Validation;
+
+namespace MinoDex.Model.Item.Items
+{
+    public class DragAndDropOnBackgroundQuestion : DragAndDropQuestion<DragOnBackgroundInteraction, TargetOnBackground>, IBackgroundQuestion
+    {
+        public DragAndDropOnBackgroundQuestion() : base()
+        {
+            Type = Common.Enums.ItemType.DragAndDropOnBackground;
+        }
+
+        public bool Shuffle { get; set; }
+
+        public Asset Background { get; set; }
+
+        public bool ShowLines { get; set; }
+
+        public bool ShowGaps { get; set; }
+
+        public bool ShowGapBorders { get; set; }
+
+        public bool Snapping { get; set; }
+
+        /// <summary>
+        /// For each gap, the lowest-scoring solution is taken and capped at 0, so positive scores
+        /// never raise the minimum. Gap A {2, -1} and gap B {3} give -1 + 0 = -1.
+        /// </summary>
+        public override float CalculatedMinimumScore => SolutionInteractions.GroupBy(interaction => interaction.GapId).Select(grouping => grouping.OrderBy(interaction => interaction.Score).First()).Select(interaction => System.Math.Min(interaction.Score, 0)).Sum();
+        /// <summary>
+        /// For each gap, the highest-scoring solution counts once. Gap A {2, -1} and gap B {3} give
+        /// 2 + 3 = 5.
+        /// </summary>
+        public override float CalculatedMaximumScore => SolutionInteractions.GroupBy(interaction => interaction.GapId).Select(grouping => grouping.OrderByDescending(interaction => interaction.Score).First()).Select(interaction => interaction.Score).Sum();
+    }
+}

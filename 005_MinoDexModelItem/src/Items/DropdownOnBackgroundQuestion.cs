@@ -1,0 +1,23 @@
+using Newtonsoft.Json;
+using MinoDex.Model.Common.Elements;
+using MinoDex.Model.Common.Enums;
+using MinoDex.Model.Item.Behaviors;
+using MinoDex.Model.Item.General;
+using MinoDex.Model.Item.Interactions;
+using MinoDex.Model.Item.ItemParts;
+using MinoDex.Model.Item.Validation;
+
+namespace MinoDex.Model.Item.Items
+{
+    /// <summary>
+    /// Dropdown gaps placed on a background asset. Scoring and validation all come from
+    /// GapsQuestion, since nothing is overridden here.
+    /// </summary>
+    public class DropdownOnBackgroundQuestion : GapsQuestion<DropdownOnBackground, GapInteraction>, IBackgroundQuestion
+    {
+        public DropdownOnBackgroundQuestion() : base() { Type = ItemType.DropdownOnBackground; }
+        public Asset Background { get; set; }
+        public bool ShowLines { get; set; }
+        public bool Shuffle { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using Newtonsoft.Json;
+using System;
+using MinoDex.Model.Common.Elements;
+using MinoDex.Model.Common.Enums;
+using MinoDex.Model.Item.Behaviors;
+using MinoDex.Model.Item.General;
+using MinoDex.Model.Item.ItemParts;
+using MinoDex.Model.Item.Validation;
+
+namespace MinoDex.Model.Item.Items
+{
+    /// <summary>
+    /// Text-entry gaps placed on a background asset. Validation and scoring come from
+    /// TextGapsQuestion, since nothing is overridden here.
+    /// </summary>
+    public class FillGapsOnBackgroundQuestion : TextGapsQuestion<TextGapOnBackground>, IBackgroundQuestion
+    {
+        public FillGapsOnBackgroundQuestion() : base() { Type = ItemType.FillGapsOnBackground; }
+
+        public Asset Background { get; set; }
+
+        public bool ShowLines { get; set; }
+    }
+}

@@ -1,0 +1,22 @@
+using MinoDex.Model.Common.Enums;
+
+namespace MinoDex.Model.Item.Validation;
+
+public class ValidationError
+{
+    public ItemType? ItemType { get; set; }
+
+    public ValidationErrorReason Reason { get; set; }
+
+    public dynamic? Data { get; set; }
+
+    /// <summary>
+    /// Item type and data are optional, so an error can carry just its reason.
+    /// </summary>
+    public ValidationError(ValidationErrorReason reason,  ItemType? itemType = null, dynamic? data = null)
+    {
+        Reason = reason;
+        this.ItemType = itemType;
+        this.Data = data;
+    }
+}
