@@ -23,6 +23,7 @@ internal class OfflineResultsService : IHostedService
     private const string PasswordKey = "PLACEHOLDER_KEY_0000000000000000";
 
     private Task _task;
+    private readonly CancellationTokenSource _stopping = new CancellationTokenSource();
     private string _jwtToken;
     private readonly string _apiKey;
     private readonly string _apiSecret;
@@ -63,13 +64,14 @@ internal class OfflineResultsService : IHostedService
             return Task.CompletedTask;
         }
 
-        _task = Run(cancellationToken);
+        _task = Run(_stopping.Token);
 
         return Task.CompletedTask;
     }
 
     public Task StopAsync(CancellationToken cancellationToken)
     {
+        _stopping.Cancel();
         if (_task != null && !_task.IsCompleted)
         {
             return _task;
@@ -188,10 +190,16 @@ internal class OfflineResultsService : IHostedService
                 }
             }
 
-            await Task.Delay(TimeSpan.FromSeconds(60));
             // Each round waits 60 seconds, then blocks until the API base address answers with
-            // success.
-            await WaitForInternet();
+            // success; stopping the service ends either wait.
+            try
+            {
+                await Task.Delay(TimeSpan.FromSeconds(60), cancellationToken);
+                await WaitForInternet(cancellationToken);
+            }
+            catch (OperationCanceledException)
+            {
+            }
         }
     }
 
@@ -275,18 +283,18 @@ internal class OfflineResultsService : IHostedService
         return await _http.PostAsync("v1/offlinepackages/results", content);
     }
 
-    private async Task WaitForInternet()
+    private async Task WaitForInternet(CancellationToken cancellationToken)
     {
         var internet = false;
         var failedAttempts = 0;
-        while (!internet)
+        while (!internet && !cancellationToken.IsCancellationRequested)
         {
             // After more than 10 failures in a row, the loop sleeps 5 minutes and resets the
             // count, so checks run in bursts rather than back to back.
             if (failedAttempts > 10)
             {
                 failedAttempts = 0;
-                await Task.Delay(TimeSpan.FromMinutes(5));
+                await Task.Delay(TimeSpan.FromMinutes(5), cancellationToken);
                 continue;
             }
 

@@ -1,0 +1,86 @@
+// Stand-in for the results API and its token server, which can't be had here. It grants a
+// client-credentials token only to the client id and secret it is configured with, answers GET on
+// the API base address, and stores the result files posted to v1/offlinepackages/results in a
+// folder it names at start. Start: dotnet run --project stubs/ResultsApi -- --urls http://127.0.0.1:5080
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Text;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.Logging;
+
+namespace ResultsApi;
+
+public static class ResultsApi
+{
+    public static void Main(string[] args) => Create(args).Run();
+
+    // Settings (command line or environment): ClientId, ClientSecret, StoreFolder, TokenLifetimeSeconds.
+    public static WebApplication Create(string[] args)
+    {
+        var app = WebApplication.CreateBuilder(args).Build();
+        var clientId = app.Configuration["ClientId"] ?? "offline-results-service";
+        var clientSecret = app.Configuration["ClientSecret"] ?? "change-me";
+        var lifetime = app.Configuration.GetValue("TokenLifetimeSeconds", 3600);
+        var storeFolder = app.Configuration["StoreFolder"] ?? Path.Combine(Path.GetTempPath(), "results-api-store");
+        Directory.CreateDirectory(storeFolder);
+        app.Logger.LogInformation("Storing uploaded result files in {StoreFolder}", storeFolder);
+
+        var tokens = new ConcurrentDictionary<string, DateTime>();
+
+        app.MapPost("/connect/token", async (HttpRequest request) =>
+        {
+            var form = await request.ReadFormAsync();
+            string id = form["client_id"], secret = form["client_secret"];
+            var header = request.Headers.Authorization.ToString();
+            if (header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            {
+                var pair = Encoding.UTF8.GetString(Convert.FromBase64String(header[6..])).Split(':', 2);
+                id = Uri.UnescapeDataString(pair[0]);
+                secret = pair.Length > 1 ? Uri.UnescapeDataString(pair[1]) : null;
+            }
+
+            if (form["grant_type"] != "client_credentials" || id != clientId || secret != clientSecret)
+            {
+                return Results.Json(new { error = "invalid_client" }, statusCode: StatusCodes.Status400BadRequest);
+            }
+
+            var token = Guid.NewGuid().ToString("N");
+            tokens[token] = DateTime.UtcNow.AddSeconds(lifetime);
+            return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = lifetime });
+        });
+
+        app.MapGet("/api/", () => Results.Ok());
+
+        app.MapPost("/api/v1/offlinepackages/results", async (HttpRequest request) =>
+        {
+            var header = request.Headers.Authorization.ToString();
+            if (!header.StartsWith("Bearer ") || !tokens.TryGetValue(header[7..], out var expires) || expires < DateTime.UtcNow)
+            {
+                return Results.Unauthorized();
+            }
+
+            var file = request.HasFormContentType ? (await request.ReadFormAsync()).Files["file"] : null;
+            var bytes = new MemoryStream();
+            if (file != null)
+            {
+                await file.CopyToAsync(bytes);
+            }
+
+            var data = bytes.ToArray();
+            if (data.Length < 2 || data[0] != 0x1f || data[1] != 0x8b)
+            {
+                return Results.UnprocessableEntity(new { error = "field 'file' must be a gzip stream" });
+            }
+
+            var path = Path.Combine(storeFolder, Path.GetFileName(file.FileName));
+            await File.WriteAllBytesAsync(path, data);
+            app.Logger.LogInformation("Stored {Path}", path);
+            return Results.Created("/api/v1/offlinepackages/results/" + Path.GetFileName(file.FileName), null);
+        });
+
+        return app;
+    }
+}
