@@ -11,6 +11,7 @@ namespace MinoDex.Model.Common.Enums
         Arabic = 7,
         Portuguese = 8,
         Luxembourgish = 9,
-        Catalan = 10
+        Catalan = 10,
+        Undefined = 0
     }
 }

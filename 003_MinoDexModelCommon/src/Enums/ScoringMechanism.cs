@@ -31,6 +31,10 @@ namespace MinoDex.Model.Common.Enums
         PerElement,
         PerTranslation,
         PerClickZone,
-        None
+        None,
+        Absolute,
+        AbsoluteRecalculatedMaxRightPointsNoNegative,
+        AbsoluteRecalculatedWithProcentangeMaxNoNegative,
+        AbsoluteRecalculatedMinMaxRange
     }
 }

@@ -52,7 +52,7 @@ namespace MinoDex.Model.Item.Converters
             where TGap : Gap, IInline, new()
             where TGapInteraction : GapInteraction, new()
         {
-            TInlineGapsQuestion target = ConvertToQuestion<TInlineGapsQuestion, TGapInteraction>(question, ItemType.FillGapsQuestion);
+            TInlineGapsQuestion target = ConvertToQuestion<TInlineGapsQuestion, TGapInteraction>(question, ItemType.FillGaps);
             // With no keywords at all, the model answer becomes one plain text and the question
             // has no gaps or interactions.
             if (question.AndKeywords.Length == 0 && question.SingleKeywords.Length == 0 && question.BonusKeywords.Length == 0)

@@ -1,5 +1,4 @@
 using MinoDex.Model.Common.Enums;
-using MinoDex.Model.Item.Converters.Exceptions;
 using MinoDex.Model.Item.Interactions;
 using MinoDex.Model.Item.Items;
 
@@ -10,9 +9,9 @@ namespace MinoDex.Model.Item.Converters
         /// <summary>
         /// Wraps the generic conversion with the crossword item type and interaction type.
         /// </summary>
-        public CrosswordQuestion ConvertToCrosswordQuestion(Item source)
+        public CrosswordQuestion ConvertToCrosswordQuestion(Items.Item source)
         {
-            return ConvertToQuestion<CrosswordQuestion, CrosswordInteraction>(source, ItemType.Crossword);
+            return ConvertToQuestion<CrosswordQuestion, CrosswordInteraction>(source, ItemType.SquareCrossword);
         }
     }
 }

@@ -1,12 +1,8 @@
 using System;
 using System.Linq;
-using MinoDex.Model.Common.AbstractInterfaces;
-using MinoDex.Model.Common.AbstractTypes;
 using MinoDex.Model.Common.Enums;
-using MinoDex.Model.Common.Serialization;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.Enums;
-using MinoDex.Model.Item.Images;
 using MinoDex.Model.Item.ItemParts;
 using MinoDex.Model.Item.General;
 using MinoDex.Model.Item.Interactions;
@@ -20,11 +16,11 @@ namespace MinoDex.Model.Item.Converters
         {
             // Both ordering types are cast to OrderVerticallyQuestion, so an ordering question
             // must actually be that class.
-            if (source.Type == ItemType.OrderingQuestion || source.Type == ItemType.OrderVerticallyQuestion)
+            if (source.Type == ItemType.ArrangeVertical || source.Type == ItemType.ArrangeVertical)
             {
                 return ConvertOrderVertically(source as OrderVerticallyQuestion);
             }
-            DragAndDropInColumnsQuestion target = ConvertToQuestion<DragAndDropInColumnsQuestion, DragInteraction>(source, ItemType.DragAndDropInColumnsQuestion, true);
+            DragAndDropInColumnsQuestion target = ConvertToQuestion<DragAndDropInColumnsQuestion, DragInteraction>(source, ItemType.DragDropInColumns, true);
             // Other sources get a fixed column width of 150 and columns that don't stretch to fill
             // the space.
             target.ColumnFixedWidth = 150;
@@ -34,7 +30,7 @@ namespace MinoDex.Model.Item.Converters
 
         private DragAndDropInColumnsQuestion ConvertOrderVertically(OrderVerticallyQuestion question)
         {
-            DragAndDropInColumnsQuestion target = ConvertToQuestion<DragAndDropInColumnsQuestion, DragInteraction>(question, ItemType.DragAndDropInColumnsQuestion);
+            DragAndDropInColumnsQuestion target = ConvertToQuestion<DragAndDropInColumnsQuestion, DragInteraction>(question, ItemType.DragDropInColumns);
             target.ColumnFixedWidth = question.ColumnFixedWidth;
             target.ColumnsFillSpace = question.ColumnsFillSpace;
             // Each sortable column becomes a gap with the same id, so solution GapIds below point

@@ -17,12 +17,12 @@ namespace MinoDex.Model.Item.Converters
         {
             // Only these two source types get a dedicated conversion, and only when the target is
             // drag-and-drop on background. Every other pair goes through the generic path.
-            if (source.Type == ItemType.FillGapsOnBackground && type == ItemType.DragDropOnBackGround)
+            if (source.Type == ItemType.GapsOnBackground && type == ItemType.DragDropTextOnBackground)
             {
                 return ConvertGapsOnBackground(source as FillGapsOnBackgroundQuestion);
             }
 
-            if (source.Type == ItemType.DropdownOnBackground && type == ItemType.DragDropOnBackGround)
+            if (source.Type == ItemType.DropdownTextOnBackground && type == ItemType.DragDropTextOnBackground)
             {
                 return ConvertDropdownTextOnBackground(source as DropdownOnBackgroundQuestion);
             }
@@ -35,7 +35,7 @@ namespace MinoDex.Model.Item.Converters
         {
             // The third argument is passed as false, and every field the result needs is then set
             // explicitly below.
-            var textOnBg = ConvertToQuestion<DragAndDropOnBackgroundQuestion, DragOnBackgroundInteraction>(question, ItemType.DragDropOnBackGround, false);
+            var textOnBg = ConvertToQuestion<DragAndDropOnBackgroundQuestion, DragOnBackgroundInteraction>(question, ItemType.DragDropTextOnBackground, false);
             textOnBg.Background = question.Background;
             textOnBg.ShowLines = question.ShowLines;
             textOnBg.LineEndpointType = question.LineEndpointType;
@@ -104,7 +104,7 @@ namespace MinoDex.Model.Item.Converters
         {
             var textOnBg =
                 ConvertToQuestion<DragAndDropOnBackgroundQuestion, DragOnBackgroundInteraction>(question,
-                    ItemType.DragDropOnBackGround, false);
+                    ItemType.DragDropTextOnBackground, false);
             textOnBg.ShowGaps = true;
             textOnBg.Background = question.Background;
             textOnBg.ShowLines = question.ShowLines;
@@ -172,7 +172,7 @@ namespace MinoDex.Model.Item.Converters
                     GapId = gap.Id,
                     DragId = -1,
                     Correct = false,
-                    Score = 0M,
+                    Score = 0f,
                     Feedback = ""
                 };
                 i++;

@@ -22,12 +22,12 @@ namespace MinoDex.Model.Item.Converters
                 return ConvertFillGaps(source as FillGapsQuestion);
             if (source.Type == ItemType.DropdownInText)
                 return ConvertDropdownInText(source as DropdownInTextQuestion);
-            if (source.Type == ItemType.Open)
+            if (source.Type == ItemType.OpenQuestion)
                 return ConvertOpenQuestion(source as OpenQuestion);
             if (source.Type == ItemType.VerbConjugation)
                 return ConvertVerbConjugation(source as VerbConjugationQuestion);
 
-            return ConvertToQuestion<DragAndDropInTextQuestion, DragInteraction>(source, ItemType.DragAndDropInText, true);
+            return ConvertToQuestion<DragAndDropInTextQuestion, DragInteraction>(source, ItemType.DragDropInText, true);
         }
 
         private DragAndDropInTextQuestion ConvertFillGaps(FillGapsQuestion question)
@@ -50,7 +50,7 @@ namespace MinoDex.Model.Item.Converters
             where TGap : Gap
         {
             var convert = ConvertToQuestion<DragAndDropInTextQuestion, DragInteraction>(question,
-                ItemType.DragAndDropInText, false);
+                ItemType.DragDropInText, false);
 
             convert.Texts = question.Texts;
 

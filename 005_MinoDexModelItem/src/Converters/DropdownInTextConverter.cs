@@ -16,11 +16,11 @@ namespace MinoDex.Model.Item.Converters
     {
         public DropdownInTextQuestion ConvertToDropdownInText(Items.Item source)
         {
-            if (source.Type == ItemType.DragAndDropInText)
+            if (source.Type == ItemType.DragDropInText)
                 return ConvertDragAndDropInText(source as DragAndDropInTextQuestion);
             if (source.Type == ItemType.FillGaps)
                 return ConvertFillGaps(source as FillGapsQuestion);
-            if (source.Type == ItemType.Open)
+            if (source.Type == ItemType.OpenQuestion)
                 return ConvertOpenQuestion(source as OpenQuestion);
             if (source.Type == ItemType.VerbConjugation)
                 return ConvertVerbConjugation(source as VerbConjugationQuestion);

@@ -17,16 +17,16 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public DropdownOnBackgroundQuestion ConvertToDropdownOnBackgroundQuestion(Items.Item source, ItemType type)
         {
-            if (source.Type == ItemType.DragAndDropOnBackgroundQuestion
-                && type == ItemType.DropdownOnBackgroundQuestion)
+            if (source.Type == ItemType.DragDropTextOnBackground
+                && type == ItemType.DropdownTextOnBackground)
             {
                 // The "as" cast yields null if an item reports this Type but is another class, so
                 // Type and runtime class have to agree.
                 return ConvertDragAndDropText(source as DragAndDropOnBackgroundQuestion);
             }
 
-            if (source.Type == ItemType.FillGapsOnBackgroundQuestion
-                && type == ItemType.DropdownOnBackgroundQuestion)
+            if (source.Type == ItemType.GapsOnBackground
+                && type == ItemType.DropdownTextOnBackground)
             {
                 return ConvertGapsOnBackground(source as FillGapsOnBackgroundQuestion);
             }
@@ -40,7 +40,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public DropdownOnBackgroundQuestion ConvertGapsOnBackground(FillGapsOnBackgroundQuestion question)
         {
-            var dropdownOnBackgroundQuestion = ConvertToQuestion<DropdownOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.DropdownOnBackgroundQuestion, false);
+            var dropdownOnBackgroundQuestion = ConvertToQuestion<DropdownOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.DropdownTextOnBackground, false);
 
             dropdownOnBackgroundQuestion.Background = question.Background;
             dropdownOnBackgroundQuestion.ShowLines = question.ShowLines;
@@ -98,7 +98,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public DropdownOnBackgroundQuestion ConvertDragAndDropText(DragAndDropOnBackgroundQuestion question)
         {
-            var dropdownOnBackgroundQuestion = ConvertToQuestion<DropdownOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.DropdownOnBackgroundQuestion, false);
+            var dropdownOnBackgroundQuestion = ConvertToQuestion<DropdownOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.DropdownTextOnBackground, false);
 
             dropdownOnBackgroundQuestion.Background = question.Background;
             dropdownOnBackgroundQuestion.ShowLines = question.ShowLines;

@@ -20,7 +20,7 @@ namespace MinoDex.Model.Item.Converters
             // class hands null to the matching method.
             switch (source.Type)
             {
-                case ItemType.DragAndDropInText:
+                case ItemType.DragDropInText:
                     return ConvertDragAndDropInText(source as DragAndDropInTextQuestion);
                 case ItemType.DropdownInText:
                     return ConvertDropdownInText(source as DropdownInTextQuestion);

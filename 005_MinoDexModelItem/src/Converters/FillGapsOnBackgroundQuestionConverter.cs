@@ -16,14 +16,14 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public FillGapsOnBackgroundQuestion ConvertToFillGapsOnBackgroundQuestion(Items.Item source, ItemType type)
         {
-            if (source.Type == ItemType.DragAndDropOnBackgroundQuestion
-                    && type == ItemType.FillGapsOnBackgroundQuestion)
+            if (source.Type == ItemType.DragDropTextOnBackground
+                    && type == ItemType.GapsOnBackground)
             {
                 return ConvertDragAndDropText(source as DragAndDropOnBackgroundQuestion);
             }
 
-            if (source.Type == ItemType.DropdownOnBackgroundQuestion
-                    && type == ItemType.FillGapsOnBackgroundQuestion)
+            if (source.Type == ItemType.DropdownTextOnBackground
+                    && type == ItemType.GapsOnBackground)
             {
                 return ConvertDropdownOnBackground(source as DropdownOnBackgroundQuestion);
             }
@@ -37,7 +37,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         private FillGapsOnBackgroundQuestion ConvertDropdownOnBackground(DropdownOnBackgroundQuestion question)
         {
-            var convertedQuestion = ConvertToQuestion<FillGapsOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.FillGapsOnBackgroundQuestion, false);
+            var convertedQuestion = ConvertToQuestion<FillGapsOnBackgroundQuestion, Interactions.GapInteraction>(question, ItemType.GapsOnBackground, false);
 
             convertedQuestion.Background = question.Background;
             convertedQuestion.ShowLines = question.ShowLines;
@@ -91,7 +91,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         private FillGapsOnBackgroundQuestion ConvertDragAndDropText(DragAndDropOnBackgroundQuestion questionToConvert)
         {
-            var question = ConvertToQuestion<FillGapsOnBackgroundQuestion, Interactions.GapInteraction>(questionToConvert, ItemType.FillGapsOnBackgroundQuestion, false);
+            var question = ConvertToQuestion<FillGapsOnBackgroundQuestion, Interactions.GapInteraction>(questionToConvert, ItemType.GapsOnBackground, false);
 
             question.Background = questionToConvert.Background;
             question.ShowLines = questionToConvert.ShowLines;

@@ -12,7 +12,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public ImageMatrixQuestion ConvertToImageMatrixQuestion(Items.Item source)
         {
-            return ConvertToQuestion<ImageMatrixQuestion, MatrixInteraction>(source, ItemType.ImageMatrixQuestion, true);
+            return ConvertToQuestion<ImageMatrixQuestion, MatrixInteraction>(source, ItemType.ImageMatrix, true);
         }
     }
 }

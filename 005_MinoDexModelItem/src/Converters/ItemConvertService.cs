@@ -2,7 +2,6 @@ using System;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Factories;
 using MinoDex.Model.Item.Items;
-using MinoDex.Model.Item.Resources;
 
 namespace MinoDex.Model.Item.Converters
 {
@@ -60,7 +59,7 @@ namespace MinoDex.Model.Item.Converters
             switch (targetType)
             {
                 // A text item keeps the content and loses the interaction block.
-                case ItemType.Text:
+                case ItemType.ContentItem:
                     return _itemConverter.ConvertToContentItem(item);
                 case ItemType.MultipleChoice:
                 case ItemType.MultipleResponse:
@@ -69,14 +68,14 @@ namespace MinoDex.Model.Item.Converters
                     return _matrixConverter.ConvertToMatrix(item);
                 case ItemType.FillGaps:
                     return _fillGapsConverter.ConvertToFillGaps(item);
-                case ItemType.DragAndDropInText:
+                case ItemType.DragDropInText:
                     return _dragDropInTextConverter.ConvertToDragDropInText(item);
                 case ItemType.DropdownInText:
                     return _dropdownInTextConverter.ConvertToDropdownInText(item);
-                case ItemType.OrderVertically:
-                case ItemType.MatchingExercise:
+                case ItemType.ArrangeVertical:
+                case ItemType.Matching:
                     return _orderVerticallyConverter.ConvertToOrderVertically(item, targetType);
-                case ItemType.DragAndDropInColumns:
+                case ItemType.DragDropInColumns:
                     return _dragAndDropInColumnsConverter.ConvertToDragAndDropInColumns(item);
                 case ItemType.OpenQuestion:
                     return _openQuestionConverter.ConvertToOpenQuestion(item);
@@ -84,18 +83,18 @@ namespace MinoDex.Model.Item.Converters
                     return _clickOnBackgroundConverter.ConvertToClickOnBackground(item);
                 case ItemType.ReviseText:
                     return _reviseTextConverter.ConvertToReviseTextQuestion(item);
-                case ItemType.ReadingOutLoud:
-                case ItemType.SpeakingTest:
+                case ItemType.Recording:
+                case ItemType.AudioRecordPlayback:
                     return _recordingConverter.ConvertToRecordingQuestion(item, targetType);
                 case ItemType.BalanceMultipleChoice:
                 case ItemType.BalanceFillGaps:
                 case ItemType.BalanceOpenQuestion:
                     return _balanceConverter.ConvertToBalanceQuestion(item, targetType);
-                case ItemType.Journal:
+                case ItemType.JournalEntry:
                     return _journalConverter.ConvertToJournalQuestion(item);
                 case ItemType.Canvas:
                     return _canvasConverter.ConvertToCanvasQuestion(item);
-                case ItemType.MathQuestion:
+                case ItemType.MathGaps:
                     return _mathQuestionConverter.ConvertToMathQuestion(item);
                 case ItemType.VerbConjugation:
                     return _verbConjugationQuestionConverter.ConvertToVerbConjugationQuestion(item);

@@ -17,8 +17,8 @@ namespace MinoDex.Model.Item.Converters
         {
             // The content object is shared with the source, so removing components below also
             // changes the source content.
-            var targetItem = ConvertItemBase<Items_Item>(item, ItemType.Text);
-            targetItem.Type = ItemType.Text;
+            var targetItem = ConvertItemBase<Items_Item>(item, ItemType.ContentItem);
+            targetItem.Type = ItemType.ContentItem;
             // An item without a text component gets an empty one, so the text item always has
             // content to edit.
             removeInteractionBlockFromComponents(targetItem.Content.Rows);
@@ -37,7 +37,7 @@ namespace MinoDex.Model.Item.Converters
                                               bool useDefaultInteractions = false) where TTarget : Items_Item, new()
         {
             var targetItem = useDefaultInteractions
-                                 ? ItemFactory.CreateItem(targetType, AnswerType.Default) as TTarget
+                                 ? ItemFactory.CreateItem(targetType) as TTarget
                                  : new TTarget();
             targetItem.AttachedFiles = item.AttachedFiles;
             targetItem.AttachedLinks = item.AttachedLinks;
@@ -50,7 +50,7 @@ namespace MinoDex.Model.Item.Converters
             targetItem.Source = item.Source;
             // The interaction component is added to the source rows, which are the same list the
             // target holds since the assignment above.
-            if (targetItem.Type != ItemType.Text && !hasComponentType(targetItem.Content.Rows, ComponentType.InteractionComponent))
+            if (targetItem.Type != ItemType.ContentItem && !hasComponentType(targetItem.Content.Rows, ComponentType.InteractionComponent))
                 item.Content.Rows.Add(new InteractionComponent
                 {
 

@@ -12,7 +12,7 @@ namespace MinoDex.Model.Item.Converters
     {
         public JournalQuestion ConvertToJournalQuestion(Items.Item source)
         {
-            return ConvertToQuestion<JournalQuestion, JournalInteraction>(source, ItemType.Journal);
+            return ConvertToQuestion<JournalQuestion, JournalInteraction>(source, ItemType.JournalEntry);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace MinoDex.Model.Item.Converters
     {
         public MathQuestion ConvertToMathQuestion(Items.Item source)
         {
-            return ConvertToQuestion<MathQuestion, MathInteraction>(source, ItemType.MathQuestion);
+            return ConvertToQuestion<MathQuestion, MathInteraction>(source, ItemType.MathGaps);
         }
 
     }

@@ -25,11 +25,11 @@ namespace MinoDex.Model.Item.Converters
                 target = ConvertInlineGapsQuestion<DropdownInTextQuestion, Dropdown, GapInteraction>(
                     source as DropdownInTextQuestion,
                     targetType);
-            else if (source.Type == ItemType.Fillgaps)
+            else if (source.Type == ItemType.FillGaps)
                 target = ConvertInlineGapsQuestion<FillGapsQuestion, TextGap, GapInteraction>(
                     source as FillGapsQuestion,
                     targetType);
-            else if (source.Type == ItemType.DragAndDropInText)
+            else if (source.Type == ItemType.DragDropInText)
                 target = ConvertInlineGapsQuestion<DragAndDropInTextQuestion, TargetInline, DragInteraction>(
                     source as DragAndDropInTextQuestion,
                     targetType);

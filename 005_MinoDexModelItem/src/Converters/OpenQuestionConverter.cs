@@ -22,11 +22,11 @@ namespace MinoDex.Model.Item.Converters
             {
                 result = ConvertInlineGapsQuestion<FillGapsQuestion, ItemParts.TextGap, GapInteraction>(source as FillGapsQuestion);
             }
-            else if (source.Type == ItemType.DragAndDropInText)
+            else if (source.Type == ItemType.DragDropInText)
             {
                 result = ConvertInlineGapsQuestion<DragAndDropInTextQuestion, ItemParts.TargetInline, DragInteraction>(source as DragAndDropInTextQuestion);
             }
-            else if (source.Type == ItemType.Dropdown)
+            else if (source.Type == ItemType.DropdownInText)
             {
                 result = ConvertInlineGapsQuestion<DropdownInTextQuestion, ItemParts.Dropdown, GapInteraction>(source as DropdownInTextQuestion);
             }
@@ -36,7 +36,7 @@ namespace MinoDex.Model.Item.Converters
             }
             else
             {
-                result = ConvertToQuestion<OpenQuestion, TextInteraction>(source, ItemType.Open, true);
+                result = ConvertToQuestion<OpenQuestion, TextInteraction>(source, ItemType.OpenQuestion, true);
             }
             return result;
         }
@@ -50,7 +50,7 @@ namespace MinoDex.Model.Item.Converters
             where TGap : ItemParts.Gap, Behaviors.IInline
             where TGapInteraction : GapInteraction
         {
-            var targetItem = ConvertToQuestion<OpenQuestion, TextInteraction>(question, ItemType.Open, false);
+            var targetItem = ConvertToQuestion<OpenQuestion, TextInteraction>(question, ItemType.OpenQuestion, false);
 
             targetItem.BonusKeywords = new KeywordInteractionBonus[0];
             targetItem.AndKeywords = new KeywordInteractionAnd[0];

@@ -9,7 +9,7 @@ namespace MinoDex.Model.Item.Converters
         public OralQuestion ConvertToOralQuestion(Items.Item source)
         {
             // Rubric score data is copied only from recording questions; other sources get none.
-            if (source.Type == ItemType.RecordingQuestion)
+            if (source.Type == ItemType.Recording)
             {
                 // If a source has type RecordingQuestion but is another class, the cast gives null
                 // and the next-but-one line throws.

@@ -15,12 +15,12 @@ namespace MinoDex.Model.Item.Converters
         public OrderVerticallyQuestion ConvertToOrderVertically(Items.Item source, ItemType targetType)
         {
             OrderVerticallyQuestion ov;
-            if (source.Type == ItemType.OrderVertically || source.Type == ItemType.OrderTable)
+            if (source.Type == ItemType.ArrangeVertical || source.Type == ItemType.Matching)
             {
                 // The source object itself is returned and mutated below, not a copy.
                 ov = source as OrderVerticallyQuestion;
             }
-            else if (source.Type == ItemType.DragAndDropInColumns)
+            else if (source.Type == ItemType.DragDropInColumns)
             {
                 ov = ConvertRubric(source as DragAndDropInColumnsQuestion, targetType);
             }
@@ -35,7 +35,7 @@ namespace MinoDex.Model.Item.Converters
 
             // Set for every branch after conversion, so it always reflects the requested target
             // type.
-            ov.FirstColumnFixed = targetType == ItemType.OrderTable; //this property should only be set here, not in ConvertRubric
+            ov.FirstColumnFixed = targetType == ItemType.Matching; //this property should only be set here, not in ConvertRubric
             ov.Type = targetType;
 
             return ov;

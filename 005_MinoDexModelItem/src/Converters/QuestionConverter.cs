@@ -30,32 +30,32 @@ namespace MinoDex.Model.Item.Converters
             // types and the two multiple-choice types.
             switch (item.Type)
             {
-                case ItemType.Item:
+                case ItemType.ContentItem:
                     return ConvertItemBase<TTarget>(item, targetType, useDefaultInteractions);
                 case ItemType.MultipleChoice:
-                case ItemType.OpenMC:
+                case ItemType.MultipleResponse:
                     return ConvertQuestionBase<MultipleChoiceQuestion, ChoiceInteraction, TTarget, TTargetInteraction>(item as MultipleChoiceQuestion, targetType, useDefaultInteractions);
                 case ItemType.FillGaps:
                     return ConvertQuestionBase<FillGapsQuestion, GapInteraction, TTarget, TTargetInteraction>(item as FillGapsQuestion, targetType, useDefaultInteractions);
-                case ItemType.DragAndDropInText:
+                case ItemType.DragDropInText:
                     return ConvertQuestionBase<DragAndDropInTextQuestion, DragInteraction, TTarget, TTargetInteraction>(item as DragAndDropInTextQuestion, targetType, useDefaultInteractions);
                 case ItemType.Matrix:
                     return ConvertQuestionBase<MatrixQuestion, MatrixInteraction, TTarget, TTargetInteraction>(item as MatrixQuestion, targetType, useDefaultInteractions);
-                case ItemType.Dropdown:
+                case ItemType.DropdownInText:
                     return ConvertQuestionBase<DropdownInTextQuestion, GapInteraction, TTarget, TTargetInteraction>(item as DropdownInTextQuestion, targetType, useDefaultInteractions);
-                case ItemType.OrderVertically:
-                case ItemType.OrderTable:
+                case ItemType.ArrangeVertical:
+                case ItemType.Matching:
                     return ConvertQuestionBase<OrderVerticallyQuestion, SortableInteraction, TTarget, TTargetInteraction>(item as OrderVerticallyQuestion, targetType, useDefaultInteractions);
-                case ItemType.DragAndDropInColumns:
+                case ItemType.DragDropInColumns:
                     return ConvertQuestionBase<DragAndDropInColumnsQuestion, DragInteraction, TTarget, TTargetInteraction>(item as DragAndDropInColumnsQuestion, targetType, useDefaultInteractions);
-                case ItemType.Open:
+                case ItemType.OpenQuestion:
                     return ConvertQuestionBase<OpenQuestion, TextInteraction, TTarget, TTargetInteraction>(item as OpenQuestion, targetType, useDefaultInteractions);
                 case ItemType.ReviseText:
                     return ConvertQuestionBase<ReviseTextQuestion, SelectErrorInteraction, TTarget, TTargetInteraction>(item as ReviseTextQuestion, targetType, useDefaultInteractions);
                 case ItemType.Recording:
-                case ItemType.Dictaat:
+                case ItemType.AudioRecordPlayback:
                     return ConvertQuestionBase<RecordingQuestion, RecordingInteraction, TTarget, TTargetInteraction>(item as RecordingQuestion, targetType, useDefaultInteractions);
-                case ItemType.Drawing:
+                case ItemType.Canvas:
                     return ConvertQuestionBase<CanvasQuestion, CanvasInteraction, TTarget, TTargetInteraction>(item as CanvasQuestion, targetType, useDefaultInteractions);
                 case ItemType.VerbConjugation:
                     return ConvertQuestionBase<VerbConjugationQuestion, GapInteraction, TTarget, TTargetInteraction>(item as VerbConjugationQuestion, targetType, useDefaultInteractions);

@@ -11,15 +11,15 @@ namespace MinoDex.Model.Item.Converters
     {
         public RecordingQuestion ConvertToRecordingQuestion(Items.Item source, ItemType targetType)
         {
-            if (source.Type == ItemType.Recording && targetType == ItemType.Dictaat)
+            if (source.Type == ItemType.Recording && targetType == ItemType.AudioRecordPlayback)
             {
-                (source as RecordingQuestion).Type = ItemType.Dictaat;
+                (source as RecordingQuestion).Type = ItemType.AudioRecordPlayback;
                 return source as RecordingQuestion;
             }
 
             // Markers and consecutive mode are cleared when leaving dictation mode, so a recording
             // carries none of them.
-            if (source.Type == ItemType.Dictaat && targetType == ItemType.Recording)
+            if (source.Type == ItemType.AudioRecordPlayback && targetType == ItemType.Recording)
             {
                 (source as RecordingQuestion).Type = ItemType.Recording;
                 (source as RecordingQuestion).Markers = new int[] { };

@@ -11,7 +11,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public SelectTextQuestion ConvertToSelectTextQuestion(Items.Item source)
         {
-            return ConvertToQuestion<SelectTextQuestion, SelectTextInteraction>(source, ItemType.SelectTextQuestion, true);
+            return ConvertToQuestion<SelectTextQuestion, SelectTextInteraction>(source, ItemType.SelectText, true);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace MinoDex.Model.Item.Converters
         /// </summary>
         public TranslateQuestion ConvertToTranslateSentenceQuestion(Items.Item source)
         {
-            return ConvertToQuestion<TranslateQuestion, TextInteraction>(source, ItemType.TranslateQuestion, true);
+            return ConvertToQuestion<TranslateQuestion, TextInteraction>(source, ItemType.TranslateSentence, true);
         }
     }
 }

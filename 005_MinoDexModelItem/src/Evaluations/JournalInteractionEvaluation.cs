@@ -15,6 +15,19 @@ namespace MinoDex.Model.Item.Evaluations
             AccountMatch = accountMatch;
         }
 
+        /// <summary>
+        /// A result that matched no solution.
+        /// </summary>
+        public JournalInteractionEvaluation(float score, bool correct) : this(score, correct, null, new List<JournalInteractionError>(), false)
+        {
+        }
+
+        public new JournalInteraction Solution
+        {
+            get => (JournalInteraction)base.Solution;
+            set => base.Solution = value;
+        }
+
         public List<JournalInteractionError> Errors { get; set; }
 
         public bool AccountMatch { get; set; }

@@ -18,31 +18,31 @@ public static class ItemFactory
   /// </summary>
   private static readonly ItemType[] _typesWithInitialContentRow =
   {
-    ItemType.GenericItem,
+    ItemType.ContentItem,
     ItemType.MultipleChoice,
     ItemType.MultipleResponse,
-    ItemType.Poll,
-    ItemType.FillGapsSuggest,
-    ItemType.DragAndDropInText,
-    ItemType.DragAndDropInColumns,
+    ItemType.PollQuestion,
+    ItemType.FillGaps,
+    ItemType.DragDropInText,
+    ItemType.DragDropInColumns,
     ItemType.DropdownInText,
     ItemType.Matrix,
-    ItemType.OrderVertically,
-    ItemType.OrderVerticallyFixedFirst,
-    ItemType.Open,
+    ItemType.ArrangeVertical,
+    ItemType.Matching,
+    ItemType.OpenQuestion,
     ItemType.ClickOnBackground,
-    ItemType.TranslateSegments,
-    ItemType.AudioRecord,
+    ItemType.TranslateSegmentsQuestion,
+    ItemType.Recording,
     ItemType.AudioRecordPlayback,
     ItemType.ReviseText,
-    ItemType.BalanceFillGap,
+    ItemType.BalanceFillGaps,
     ItemType.BalanceDragDrop,
     ItemType.BalanceDropdown,
     ItemType.Canvas,
-    ItemType.Journal, 
-    ItemType.UploadFile, 
+    ItemType.JournalEntry, 
+    ItemType.UploadFileQuestion, 
     ItemType.VerbConjugation,
-    ItemType.MathQuestion
+    ItemType.MathGaps
   };
   
   /// <summary>
@@ -56,7 +56,7 @@ public static class ItemFactory
 
     switch (type)
     {
-      case ItemType.GenericItem:
+      case ItemType.ContentItem:
         item = AddInitialContent(new Items.Item(), type);
         break;
       case ItemType.MultipleChoice:
@@ -65,16 +65,16 @@ public static class ItemFactory
       case ItemType.MultipleResponse:
         item = CreateMultipleResponseQuestion();
         break;
-      case ItemType.Poll:
+      case ItemType.PollQuestion:
         item = CreatePollQuestion();
         break;
-      case ItemType.FillGapsSuggest:
+      case ItemType.FillGaps:
         item = CreateFillGapsQuestion();
         break;
-      case ItemType.DragAndDropInText:
+      case ItemType.DragDropInText:
         item = CreateDragAndDropInTextQuestion();
         break;
-      case ItemType.DragAndDropInColumns:
+      case ItemType.DragDropInColumns:
         item = CreateDragAndDropInColumnsQuestion();
         break;
       case ItemType.DropdownInText:
@@ -83,29 +83,29 @@ public static class ItemFactory
       case ItemType.Matrix:
         item = CreateMatrixQuestion();
         break;
-      case ItemType.OrderVertically:
-      case ItemType.OrderVerticallyFixedFirst:
+      case ItemType.ArrangeVertical:
+      case ItemType.Matching:
         // The flag picks the two-column layout. The item type is set from it again inside the
         // builder.
-        item = CreateOrderVerticallyQuestion(type == ItemType.OrderVerticallyFixedFirst);
+        item = CreateOrderVerticallyQuestion(type == ItemType.Matching);
         break;
-      case ItemType.Open:
+      case ItemType.OpenQuestion:
         item = CreateOpenQuestion();
         break;
       case ItemType.ClickOnBackground:
         item = CreateClickOnBackgroundQuestion();
         break;
-      case ItemType.TranslateSegments:
+      case ItemType.TranslateSegmentsQuestion:
         item = AddInitialContent(new TranslateSegmentsQuestion(), type);
         break;
-      case ItemType.AudioRecord:
+      case ItemType.Recording:
       case ItemType.AudioRecordPlayback:
         item = CreateRecordingQuestion(type);
         break;
       case ItemType.ReviseText:
         item = CreateReviseTextQuestion();
         break;
-      case ItemType.BalanceFillGap:
+      case ItemType.BalanceFillGaps:
       case ItemType.BalanceDragDrop:
       case ItemType.BalanceDropdown:
        item = CreateBalanceQuestion(type);
@@ -113,16 +113,16 @@ public static class ItemFactory
       case ItemType.Canvas:
         item = CreateCanvasQuestion();
         break;
-      case ItemType.Journal:
+      case ItemType.JournalEntry:
         item = CreateJournalQuestion();
         break;
-      case ItemType.UploadFile:
+      case ItemType.UploadFileQuestion:
         item = CreateUploadFileQuestion();
         break;
       case ItemType.VerbConjugation:
         item = CreateVerbConjugationQuestion();
         break;
-      case ItemType.MathQuestion:
+      case ItemType.MathGaps:
         item = CreateMathQuestion();
         break;
       default:
@@ -277,7 +277,7 @@ public static class ItemFactory
         ScoringType = ScoringType.MinMax,
         OverriddenMaximumScore = 1,
         OverriddenMinimumScore = 0
-      }, ItemType.FillGapsSuggest);
+      }, ItemType.FillGaps);
   }
 
   private static DragAndDropInTextQuestion CreateDragAndDropInTextQuestion()
@@ -287,7 +287,7 @@ public static class ItemFactory
         ScoringType = ScoringType.MinMax,
         OverriddenMaximumScore = 1,
         OverriddenMinimumScore = 0
-      }, ItemType.DragAndDropInText);
+      }, ItemType.DragDropInText);
   }
 
   private static DragAndDropInColumnsQuestion CreateDragAndDropInColumnsQuestion()
@@ -330,7 +330,7 @@ public static class ItemFactory
         Feedback = ""
       }
     };
-    return AddInitialContent(question, ItemType.DragAndDropInColumns);
+    return AddInitialContent(question, ItemType.DragDropInColumns);
   }
 
   private static MatrixQuestion CreateMatrixQuestion()
@@ -681,7 +681,7 @@ public static class ItemFactory
       InitialInteractions = initialInteractions
     };
     // Set before AddInitialContent so that the content rows are chosen for the right variant.
-    question.Type = firstColumnFixed ? ItemType.OrderVerticallyFixedFirst : ItemType.OrderVertically;
+    question.Type = firstColumnFixed ? ItemType.Matching : ItemType.ArrangeVertical;
 
     return AddInitialContent(question, question.Type);
   }
@@ -696,8 +696,8 @@ public static class ItemFactory
       OverriddenMaximumScore = 1,
       OverriddenMinimumScore = 0,
       LimitType = CountLimitType.None,
-      Language= Language.NL,
-      TextDirection = TextDirection.LeftRight,
+      Language= Language.Dutch,
+      TextDirection = TextDirection.LeftToRight,
       MaxInputCount = 300,
       UseNegations = false,
       SingleKeywords = new KeywordInteractionSingle[0],
@@ -739,7 +739,7 @@ public static class ItemFactory
       ScoringType = ScoringType.MinMax,
       OverriddenMaximumScore = 1,
       OverriddenMinimumScore = 0,
-      TextDirection = TextDirection.LeftRight,
+      TextDirection = TextDirection.LeftToRight,
       Segments = new[]
       {
         new Segment()
@@ -749,7 +749,7 @@ public static class ItemFactory
         }
       },
       HasSourceText = true,
-      SourceTextDirection = TextDirection.LeftRight,
+      SourceTextDirection = TextDirection.LeftToRight,
       SourceSegments = new[]
       {
         new Segment()
@@ -896,7 +896,7 @@ public static class ItemFactory
       ScoringType = ScoringType.MinMax,
       OverriddenMaximumScore = 1,
       OverriddenMinimumScore = 0,
-      Language = Language.FR
+      Language = Language.French
     }, ItemType.VerbConjugation);
   }
 
@@ -908,7 +908,7 @@ public static class ItemFactory
       ScoringType = ScoringType.MinMax,
       OverriddenMaximumScore = 1,
       OverriddenMinimumScore = 0,
-    }, ItemType.MathQuestion);
+    }, ItemType.MathGaps);
   }
 
   /// <summary>
@@ -926,7 +926,7 @@ public static class ItemFactory
     }
 
     // GenericItem has no interaction, so it ends with the text row only.
-    if (type != ItemType.GenericItem)
+    if (type != ItemType.ContentItem)
     {
       item.Content.Rows.Add(new InteractionComponent());
     }

@@ -104,12 +104,12 @@ namespace MinoDex.Model.Item.Interactions
         {
             switch (type)
             {
-                case ItemType.Null:
+                case ItemType.ContentItem:
                 default:
                     return null;
-                case ItemType.Sidebars:
+                case ItemType.SituationalJudge:
                     return JsonConvert.DeserializeObject<ButtonInteraction[]>(interactionsJson);
-                case ItemType.Text:
+                case ItemType.OpenQuestion:
                     return JsonConvert.DeserializeObject<TextInteraction[]>(interactionsJson);
                 case ItemType.VerbConjugation:
                     return JsonConvert.DeserializeObject<GapInteraction[]>(interactionsJson);
@@ -126,32 +126,32 @@ namespace MinoDex.Model.Item.Interactions
                     return JsonConvert.DeserializeObject<ChoiceInteraction[]>(interactionsJson);
                 case ItemType.TrueFalse:
                     return JsonConvert.DeserializeObject<ChoiceInteraction[]>(interactionsJson);
-                case ItemType.Select:
+                case ItemType.DropdownInText:
                     return JsonConvert.DeserializeObject<GapInteraction[]>(interactionsJson);
-                case ItemType.FillIn:
+                case ItemType.FillGaps:
                     return JsonConvert.DeserializeObject<GapInteraction[]>(interactionsJson);
                 case ItemType.Word:
                     return JsonConvert.DeserializeObject<DragInteraction[]>(interactionsJson);
-                case ItemType.FillInOnBackground:
+                case ItemType.GapsOnBackground:
                     return JsonConvert.DeserializeObject<GapInteraction[]>(interactionsJson);
                 case ItemType.ClozeText:
                     return JsonConvert.DeserializeObject<GapInteraction[]>(interactionsJson);
-                case ItemType.Drag:
+                case ItemType.DragDropInText:
                     return JsonConvert.DeserializeObject<DragInteraction[]>(interactionsJson);
-                case ItemType.DragOnBackground:
+                case ItemType.DragDropTextOnBackground:
                     return JsonConvert.DeserializeObject<DragOnBackgroundInteraction[]>(interactionsJson);
-                case ItemType.MultipleDragOnBackground:
+                case ItemType.DragDropImageOnBackground:
                     return JsonConvert.DeserializeObject<DragOnBackgroundInteraction[]>(interactionsJson);
                 case ItemType.Situation:
                     return JsonConvert.DeserializeObject<TextInteraction[]>(interactionsJson);
                 case ItemType.Dialog:
                     return JsonConvert.DeserializeObject<LineInteraction[]>(interactionsJson);
-                case ItemType.Wordlist:
+                case ItemType.JournalEntry:
                     return JsonConvert.DeserializeObject<JournalInteraction[]>(interactionsJson);
                 // Dragboard, Table and Balance items all store balance interactions.
-                case ItemType.Dragboard:
+                case ItemType.BalanceDragDrop:
                     return JsonConvert.DeserializeObject<BalanceInteraction[]>(interactionsJson);
-                case ItemType.Sortable:
+                case ItemType.ArrangeVertical:
                     return JsonConvert.DeserializeObject<SortableInteraction[]>(interactionsJson);
                 case ItemType.Matrix:
                     return JsonConvert.DeserializeObject<MatrixInteraction[]>(interactionsJson);
@@ -164,19 +164,19 @@ namespace MinoDex.Model.Item.Interactions
                     return JsonConvert.DeserializeObject<BalanceInteraction[]>(interactionsJson);
                 case ItemType.VerticalText:
                     return JsonConvert.DeserializeObject<TextInteraction[]>(interactionsJson);
-                case ItemType.Math:
+                case ItemType.MathGaps:
                     return JsonConvert.DeserializeObject<MathInteraction[]>(interactionsJson);
-                case ItemType.DivideSentence:
+                case ItemType.Dividesentence:
                     return JsonConvert.DeserializeObject<DivideSentenceInteraction[]>(interactionsJson);
                 case ItemType.SelectText:
                     return JsonConvert.DeserializeObject<SelectTextInteraction[]>(interactionsJson);
-                case ItemType.Crossword:
+                case ItemType.SquareCrossword:
                     return JsonConvert.DeserializeObject<CrosswordInteraction[]>(interactionsJson);
-                case ItemType.SelectSegments:
+                case ItemType.TranslateSegmentsQuestion:
                     return JsonConvert.DeserializeObject<SegmentInteraction[]>(interactionsJson);
-                case ItemType.SelectTextOnBackground:
+                case ItemType.ClickOnBackground:
                     return JsonConvert.DeserializeObject<ClickOnBackgroundInteraction[]>(interactionsJson);
-                case ItemType.SelectError:
+                case ItemType.ReviseText:
                     return JsonConvert.DeserializeObject<SelectErrorInteraction[]>(interactionsJson);
                 case ItemType.Conversation:
                     return JsonConvert.DeserializeObject<AssetsInteraction[]>(interactionsJson);

@@ -4,6 +4,7 @@ using System.Linq;
 using MinoDex.Model.Item.Evaluations;
 using MinoDex.Model.Item.ItemParts;
 using MinoDex.Model.Item.Utilities;
+using Range = MinoDex.Model.Item.Evaluations.Range;
 
 namespace MinoDex.Model.Item.Interactions
 {
@@ -32,7 +33,7 @@ namespace MinoDex.Model.Item.Interactions
         {
             string[] words = StringUtil.SplitWithPunctuation(answer);
             string[] solutions = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
-            OpenQuestionKeywordEvaluation openQuestionKeywordEvaluation = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, isCorrect: true, this, new List<OpenQuestionAlternativeEvaluation>());
+            OpenQuestionKeywordEvaluation openQuestionKeywordEvaluation = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, new List<OpenQuestionAlternativeEvaluation>());
             string[] array = solutions;
             foreach (string keyword in array)
             {

@@ -23,7 +23,7 @@ namespace MinoDex.Model.Item.Interactions
             // Other is not normalised, unlike Value.
             string[] array2 = SentenceAnalyzerUtil.GenerateSolutions(Other);
             List<OpenQuestionAlternativeEvaluation> list = new List<OpenQuestionAlternativeEvaluation>();
-            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, isCorrect: true, this, list);
+            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, list);
             string[] array3 = array;
             foreach (string word in array3)
             {

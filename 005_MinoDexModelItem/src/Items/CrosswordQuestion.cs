@@ -13,7 +13,7 @@ namespace MinoDex.Model.Item.Items
     {
         public CrosswordQuestion()
         {
-            Type = ItemType.Crossword;
+            Type = ItemType.SquareCrossword;
         }
 
         public uint Width { get; set; }

@@ -8,7 +8,7 @@ namespace MinoDex.Model.Item.Items
     {
         public DivideSentenceQuestion()
         {
-            Type = Common.Enums.ItemType.DivideSentence;
+            Type = Common.Enums.ItemType.Dividesentence;
         }
 
         public Sentence[] Sentences { get; set; }

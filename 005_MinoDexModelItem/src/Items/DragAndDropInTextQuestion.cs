@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Linq;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;
@@ -18,7 +17,7 @@ namespace MinoDex.Model.Item.Items
     {
         public DragAndDropInTextQuestion() : base()
         {
-            Type = ItemType.DragAndDropInText;
+            Type = ItemType.DragDropInText;
             Texts = new Text[0];
             Drags = new Drag[0];
             Gaps = new TargetInline[0];

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Linq;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;
@@ -10,11 +9,11 @@ using MinoDex.Model.Item.Validation;
 
 namespace MinoDex.Model.Item.Items
 {
-    public class DragAndDropOnBackgroundQuestion : DragAndDropQuestion<DragOnBackgroundInteraction, TargetOnBackground>, IBackgroundQuestion
+    public class DragAndDropOnBackgroundQuestion : DragAndDropQuestion<DragOnBackgroundInteraction, TargetOnBackground>, IBackgroundWithLinesQuestion, IScalableBackgroundQuestion
     {
         public DragAndDropOnBackgroundQuestion() : base()
         {
-            Type = Common.Enums.ItemType.DragAndDropOnBackground;
+            Type = Common.Enums.ItemType.DragDropTextOnBackground;
         }
 
         public bool Shuffle { get; set; }
@@ -22,6 +21,8 @@ namespace MinoDex.Model.Item.Items
         public Asset Background { get; set; }
 
         public bool ShowLines { get; set; }
+        public LineEndpointType LineEndpointType { get; set; }
+        public bool IsBackgroundScaled { get; set; }
 
         public bool ShowGaps { get; set; }
 

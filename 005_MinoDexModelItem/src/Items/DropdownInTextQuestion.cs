@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System.Linq;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.Interactions;

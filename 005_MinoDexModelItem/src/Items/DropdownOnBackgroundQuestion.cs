@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;
@@ -13,11 +12,13 @@ namespace MinoDex.Model.Item.Items
     /// Dropdown gaps placed on a background asset. Scoring and validation all come from
     /// GapsQuestion, since nothing is overridden here.
     /// </summary>
-    public class DropdownOnBackgroundQuestion : GapsQuestion<DropdownOnBackground, GapInteraction>, IBackgroundQuestion
+    public class DropdownOnBackgroundQuestion : GapsQuestion<DropdownOnBackground, GapInteraction>, IBackgroundWithLinesQuestion, IScalableBackgroundQuestion
     {
-        public DropdownOnBackgroundQuestion() : base() { Type = ItemType.DropdownOnBackground; }
+        public DropdownOnBackgroundQuestion() : base() { Type = ItemType.DropdownTextOnBackground; }
         public Asset Background { get; set; }
         public bool ShowLines { get; set; }
+        public LineEndpointType LineEndpointType { get; set; }
+        public bool IsBackgroundScaled { get; set; }
         public bool Shuffle { get; set; }
     }
 }

@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;
@@ -13,12 +12,14 @@ namespace MinoDex.Model.Item.Items
     /// Text-entry gaps placed on a background asset. Validation and scoring come from
     /// TextGapsQuestion, since nothing is overridden here.
     /// </summary>
-    public class FillGapsOnBackgroundQuestion : TextGapsQuestion<TextGapOnBackground>, IBackgroundQuestion
+    public class FillGapsOnBackgroundQuestion : TextGapsQuestion<TextGapOnBackground>, IBackgroundWithLinesQuestion, IScalableBackgroundQuestion
     {
-        public FillGapsOnBackgroundQuestion() : base() { Type = ItemType.FillGapsOnBackground; }
+        public FillGapsOnBackgroundQuestion() : base() { Type = ItemType.GapsOnBackground; }
 
         public Asset Background { get; set; }
 
         public bool ShowLines { get; set; }
+        public LineEndpointType LineEndpointType { get; set; }
+        public bool IsBackgroundScaled { get; set; }
     }
 }

@@ -31,15 +31,15 @@ namespace MinoDex.Model.Item.Items
         /// The minimum is the sum, per row, of the lowest score among that row's incorrect choices.
         /// Only the first solution interaction set is read.
         /// </summary>
-        public override decimal CalculatedMinimumScore
+        public override float CalculatedMinimumScore
         {
             get
             {
                 if (SolutionInteractions == null || SolutionInteractions.Length == 0)
                 {
-                    return 0.0M;
+                    return 0f;
                 }               
-                return SolutionInteractions[0].ChoiceInteractions.Where(x => !x.Correct).GroupBy(x => x.RowId).Sum(x => x.Min(y => y.Score));
+                return (float)SolutionInteractions[0].ChoiceInteractions.Where(x => !x.Correct).GroupBy(x => x.RowId).Sum(x => x.Min(y => y.Score));
             }
         }
 
@@ -47,15 +47,15 @@ namespace MinoDex.Model.Item.Items
         /// The maximum adds up the score of every correct choice across all rows, so a row with two
         /// correct choices counts both.
         /// </summary>
-        public override decimal CalculatedMaximumScore
+        public override float CalculatedMaximumScore
         {
             get
             {
                 if (SolutionInteractions == null || SolutionInteractions.Length == 0)
                 {
-                    return 0.0M;
+                    return 0f;
                 }
-                return SolutionInteractions[0].ChoiceInteractions.Where(x => x.Correct).Sum(x => x.Score);
+                return (float)SolutionInteractions[0].ChoiceInteractions.Where(x => x.Correct).Sum(x => x.Score);
             }
         }
 

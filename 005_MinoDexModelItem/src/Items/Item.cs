@@ -1,5 +1,5 @@
+using System;
 using System.Collections.Generic;
-using MinoDex.Model.Common.Elements;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.General;
 using MinoDex.Model.Item.ItemContent;
@@ -26,6 +26,22 @@ namespace MinoDex.Model.Item.Items
         public string Version { get; private set; }
         public bool HasCalculator { get; set; }
         public CalculatorType CalculatorType { get; set; }
+
+        /// <summary>
+        /// The assets the item refers to; the base holds its attached files.
+        /// </summary>
+        public virtual IEnumerable<Asset> GetAssets()
+        {
+            return AttachedFiles ?? Array.Empty<Asset>();
+        }
+
+        /// <summary>
+        /// How the item is scored; the base is the default, per item.
+        /// </summary>
+        public virtual ScoringMechanism GetScoringMechanism()
+        {
+            return ScoringMechanism.AutomaticPerItem;
+        }
 
         /// <summary>
         /// Enforces two autoplay rules across the content tree. Each autoplay component may hold at

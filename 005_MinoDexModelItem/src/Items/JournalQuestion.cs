@@ -18,7 +18,7 @@ namespace MinoDex.Model.Item.Items
     {
         public JournalQuestion() : base()
         {
-            Type = ItemType.Journal;
+            Type = ItemType.JournalEntry;
         }
 
         public int AccountChartId { get; set; }
@@ -338,7 +338,7 @@ namespace MinoDex.Model.Item.Items
             List<ValidationError> errors = base.ValidateQuestion();
             if (AccountChartId <= 0)
             {
-                errors.Add(new ValidationError(ValidationErrorReason.JournalNoAccountChart, ItemType.Journal));
+                errors.Add(new ValidationError(ValidationErrorReason.JournalNoAccountChart, ItemType.JournalEntry));
             }
             foreach (Entry entry in Entries ?? Array.Empty<Entry>())
             {
@@ -350,7 +350,7 @@ namespace MinoDex.Model.Item.Items
                     double solutionsCreditTotal = SolutionInteractions.Where(x => x.EntryId == entry.Id && x.State == State.Credit).Sum(x => x.Amount);
                     if (solutionsDebitTotal != solutionsCreditTotal)
                     {
-                        errors.Add(new ValidationError(ValidationErrorReason.JournalCreditMustEqualDebit, ItemType.Journal, entry.GetName()));
+                        errors.Add(new ValidationError(ValidationErrorReason.JournalCreditMustEqualDebit, ItemType.JournalEntry, entry.GetName()));
                     }
                 }
                 int countCredits = SolutionInteractions.Where(x => x.EntryId == entry.Id && x.State == State.Credit).Count();
@@ -359,18 +359,18 @@ namespace MinoDex.Model.Item.Items
                 // DebitCreditMustBeEqual is set.
                 if (countCredits < 1 || countDebits < 1)
                 {
-                    errors.Add(new ValidationError(ValidationErrorReason.JournalAtLeastOneCreditAndOneDebit, ItemType.Journal, entry.GetName()));
+                    errors.Add(new ValidationError(ValidationErrorReason.JournalAtLeastOneCreditAndOneDebit, ItemType.JournalEntry, entry.GetName()));
                 }
                 // The codes of zero-amount lines are sorted so the error message lists them in a
                 // stable order.
                 List<string> accountsWithZero = SolutionInteractions.Where(x => x.EntryId == entry.Id && x.Amount == 0).Select(x => x.Code).OrderBy(x => x).ToList();
                 if (accountsWithZero.Count > 0)
                 {
-                    errors.Add(new ValidationError(ValidationErrorReason.JournalAccountsWithZeroValue, ItemType.Journal, entry.GetName(), string.Join(", ", accountsWithZero)));
+                    errors.Add(new ValidationError(ValidationErrorReason.JournalAccountsWithZeroValue, ItemType.JournalEntry, entry.GetName(), string.Join(", ", accountsWithZero)));
                 }
                 if (SolutionInteractions.Where(x => x.EntryId == entry.Id && string.IsNullOrEmpty(x.Code)).ToList().Count > 0)
                 {
-                    errors.Add(new ValidationError(ValidationErrorReason.JournalAccountsWithoutCode, ItemType.Journal, entry.GetName()));
+                    errors.Add(new ValidationError(ValidationErrorReason.JournalAccountsWithoutCode, ItemType.JournalEntry, entry.GetName()));
                 }
             }
             return errors;

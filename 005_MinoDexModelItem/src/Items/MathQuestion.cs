@@ -16,7 +16,7 @@ namespace MinoDex.Model.Item.Items
     {
         public MathQuestion()
         {
-            Type = ItemType.MathQuestion;
+            Type = ItemType.MathGaps;
             GroupButtonsByCategory = true;
             ButtonTemplate = "all";
             Problems = new MathProblem[0];

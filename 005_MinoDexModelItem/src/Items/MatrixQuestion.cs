@@ -14,7 +14,7 @@ namespace MinoDex.Model.Item.Items
         /// <inheritdoc />
         public MatrixQuestion()
         {
-            Type = ItemType.MatrixQuestion;
+            Type = ItemType.Matrix;
             OneAnswerPerRow = true;
         }
 

@@ -17,7 +17,7 @@ namespace MinoDex.Model.Item.Items
     {
         public MultipleChoiceQuestion()
         {
-            Type = ItemType.MultipleChoiceItem;
+            Type = ItemType.MultipleChoice;
             Choices = new Choice[] { };
         }
 
@@ -66,7 +66,7 @@ namespace MinoDex.Model.Item.Items
 
             // Conversion only applies to single-answer right/wrong scoring that has solution
             // interactions.
-            if (SolutionInteractions.Length != 0 && !AllowMultiple && ScoringType == ScoringType.RightWrong)
+            if (SolutionInteractions.Length != 0 && !AllowMultiple && ScoringType == ScoringType.MinMax)
             {
                 var correctInteraction = SolutionInteractions.FirstOrDefault(x => x.Selected && x.Correct);
                 var otherInteractions = SolutionInteractions.Where(x => x.Selected && !x.Correct);

@@ -17,7 +17,7 @@ namespace MinoDex.Model.Item.Items
     {
         public OpenQuestion()
         {
-            Type = ItemType.OpenItem;
+            Type = ItemType.OpenQuestion;
             TextDirection = TextDirection.LeftToRight;
         }
 
@@ -91,7 +91,7 @@ namespace MinoDex.Model.Item.Items
             // accepted, since nothing else could award points.
             if (GetAllKeywords().Count() < 1)
             {
-                if (!(ScoringType == ScoringType.RightWrong && OverriddenMaximumScore.HasValue && OverriddenMaximumScore != 0))
+                if (!(ScoringType == ScoringType.MinMax && OverriddenMaximumScore.HasValue && OverriddenMaximumScore != 0))
                 {
                     errors.Add(new ValidationError(ValidationErrorReason.InvalidScoringType, Type));
                 }
@@ -157,7 +157,7 @@ namespace MinoDex.Model.Item.Items
 
             // Right/wrong scoring with a positive overridden maximum forces the keyword score to 0
             // after the update.
-            if (ScoringType == ScoringType.RightWrong && OverriddenMaximumScore != null && OverriddenMaximumScore > 0) score = 0;
+            if (ScoringType == ScoringType.MinMax && OverriddenMaximumScore != null && OverriddenMaximumScore > 0) score = 0;
 
             return new OpenQuestionEvaluation(score, allCorrect, answered, sumMax, results) { Interactions = choices };
         }

@@ -34,7 +34,7 @@ namespace MinoDex.Model.Item.Items
         /// <summary>
         /// <inheritdoc cref="RubricQuestion{TInteraction}"/>
         /// </summary>
-        public override decimal CalculatedMinimumScore
+        public override float CalculatedMinimumScore
         {
             // With no rubric data the minimum is zero rather than whatever the rubric helper would
             // compute.
@@ -42,27 +42,27 @@ namespace MinoDex.Model.Item.Items
             {
                 if (RubricScoreData == null)
                 {
-                    return 0M;
+                    return 0f;
                 }
 
-                return GetRubricMinScore();
+                return (float)GetRubricMinScore();
             }
         }
 
         /// <summary>
         /// <inheritdoc cref="RubricQuestion{TInteraction}"/>
         /// </summary>
-        public override decimal CalculatedMaximumScore
+        public override float CalculatedMaximumScore
         {
             // With no rubric data the maximum is zero, which matches the minimum's fallback.
             get
             {
                 if (RubricScoreData == null)
                 {
-                    return 0M;
+                    return 0f;
                 }
 
-                return GetRubricMaxScore();
+                return (float)GetRubricMaxScore();
             }
         }
     }

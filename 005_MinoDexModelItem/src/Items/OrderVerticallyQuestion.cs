@@ -18,7 +18,7 @@ namespace MinoDex.Model.Item.Items
 	{
 		public OrderVerticallyQuestion() : base()
 		{
-			Type = ItemType.OrderVerticallyQuestion;
+			Type = ItemType.ArrangeVertical;
 		}
 
 		/// <summary>

@@ -381,7 +381,7 @@ namespace MinoDex.Model.Item.Items
 					{
 						returnValue = FindInteractionComponentInList(((ContentCol)item).Rows);
 					}
-					else if (item.Type == ComponentType.ContentRow)
+					else if (item.Type == ComponentType.Row)
 					{
 						returnValue = FindInteractionComponentInList(((ContentRow)item).Columns);
 					}

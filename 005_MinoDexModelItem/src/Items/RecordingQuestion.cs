@@ -4,6 +4,7 @@ using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Enums;
 using MinoDex.Model.Item.General;
 using MinoDex.Model.Item.Interactions;
+using MinoDex.Model.Item.Rubrics;
 using MinoDex.Model.Item.Validation;
 
 namespace MinoDex.Model.Item.Items
@@ -15,7 +16,7 @@ namespace MinoDex.Model.Item.Items
 		/// </summary>
 		public RecordingQuestion() : base()
 		{
-			Type = ItemType.RecordingQuestion;
+			Type = ItemType.Recording;
 		}
 
 		[JsonProperty("recordingtype")]
@@ -81,6 +82,11 @@ namespace MinoDex.Model.Item.Items
 		[JsonProperty("markers")]
 		public int[] Markers { get; set; }
 
+		/// <summary>
+		/// Rubric used to score the recording
+		/// </summary>
+		public RubricScoreData RubricScoreData { get; set; }
+
 		public override List<ValidationError> ValidateQuestion()
 		{
 			List<ValidationError> validationErrors = base.ValidateQuestion();
@@ -88,7 +94,7 @@ namespace MinoDex.Model.Item.Items
 			// The source file is only required when Type is RecordingWordsQuestion; the
 			// constructor here sets RecordingQuestion, so the check only applies when a subtype
 			// changes Type.
-			if (Type == ItemType.RecordingWordsQuestion && this.Base == null)
+			if (Type == ItemType.AudioRecordPlayback && this.Base == null)
 				validationErrors.Add(new ValidationError(ValidationErrorReason.NoSourceFile, Type));
 
 

@@ -23,9 +23,9 @@ namespace MinoDex.Model.Item.Items
     {
         public ReviseTextQuestion()
         {
-            Type = ItemType.ReviseTextQuestion;
-            TextDirection = TextDirection.Ltr;
-            SourceTextDirection = TextDirection.Ltr;
+            Type = ItemType.ReviseText;
+            TextDirection = TextDirection.LeftToRight;
+            SourceTextDirection = TextDirection.LeftToRight;
         }
 
         public SegmentType[] Segments { get; set; }
@@ -324,7 +324,7 @@ namespace MinoDex.Model.Item.Items
             // maximum.
             if (Errors == null || !Errors.Any())
             {
-                if (ScoringType != ScoringType.OVERRIDE || !OverriddenMaximumScore.HasValue)
+                if (ScoringType != Enums.ScoringType.MinMax || !OverriddenMaximumScore.HasValue)
                 {
                     validationErrors.Add(new ValidationError(ValidationErrorReason.NoAnswer, Type, null));
                 }

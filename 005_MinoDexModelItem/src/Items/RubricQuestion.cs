@@ -29,7 +29,7 @@ namespace MinoDex.Model.Item.Items
             {
                 switch (RubricScoreData.Type)
                 {
-                    case RubricType.RubricSelectedCellsOnly:
+                    case RubricType.Criteria:
                         if (RubricScoreData.Criteria == null || RubricScoreData.Criteria.Length == 0)
                         {
                             errors.Add(new ValidationError(ValidationErrorReason.RubricNoCriteria));
@@ -57,7 +57,7 @@ namespace MinoDex.Model.Item.Items
         /// </summary>
         public decimal GetRubricMaxScore()
         {
-            if (RubricScoreData?.Type == RubricType.RubricSelectedCellsOnly)
+            if (RubricScoreData?.Type == RubricType.Criteria)
             {
                 if (RubricScoreData.Criteria == null || RubricScoreData.Criteria.Length == 0)
                 {
@@ -95,7 +95,7 @@ namespace MinoDex.Model.Item.Items
         /// </summary>
         public decimal GetRubricMinScore()
         {
-            if (RubricScoreData?.Type == RubricType.RubricSelectedCellsOnly)
+            if (RubricScoreData?.Type == RubricType.Criteria)
             {
                 if (RubricScoreData.Criteria == null || RubricScoreData.Criteria.Length == 0)
                 {
@@ -145,7 +145,7 @@ namespace MinoDex.Model.Item.Items
                     {
                         switch (RubricScoreData.Type) 
                         {
-                            case RubricType.RubricSelectedCellsOnly:
+                            case RubricType.Criteria:
                                 scoringMechanism =
                                     ScoringMechanism.AbsoluteRecalculatedWithProcentangeMaxNoNegative;
                                 break;

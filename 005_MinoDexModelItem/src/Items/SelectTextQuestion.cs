@@ -14,7 +14,7 @@ namespace MinoDex.Model.Item.Items
     {
         public SelectTextQuestion()
         {
-            Type = ItemType.SelectTextQuestion;
+            Type = ItemType.SelectText;
         }
 
         public Category[] Categories { get; set; }

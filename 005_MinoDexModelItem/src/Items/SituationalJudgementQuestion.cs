@@ -12,7 +12,7 @@ namespace MinoDex.Model.Item.Items
     {
         public SituationalJudgementQuestion()
         {
-            Type = ItemType.SituationalJudgementQuestion;
+            Type = ItemType.SituationalJudge;
         }
 
         public Situation Situation { get; set; }

@@ -9,7 +9,7 @@ namespace MinoDex.Model.Item.Items
     {
         public TranslateQuestion()
         {
-            Type = ItemType.TranslateQuestion;
+            Type = ItemType.TranslateSentence;
         }
 
         public override float CalculatedMinimumScore

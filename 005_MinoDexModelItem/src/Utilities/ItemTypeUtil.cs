@@ -11,13 +11,13 @@ namespace MinoDex.Model.Item.Utilities
 		public static readonly ReadOnlyCollection<ItemType> ManuallyGradableItemTypes =
 			new ReadOnlyCollection<ItemType>(new []
 			{
-				ItemType.Essay,
-				ItemType.OpenAnswerRubric,
-				ItemType.Writing,
-				ItemType.DragTableAnswerInRubric,
-				ItemType.DragTableInputAnswerInRubric,
-				ItemType.Drawing,
-				ItemType.AnnotateImageInRubric
+				ItemType.OpenQuestion,
+				ItemType.Rubric,
+				ItemType.OpenQuestion,
+				ItemType.Rubric,
+				ItemType.Rubric,
+				ItemType.Canvas,
+				ItemType.Rubric
 			});
 		
 		public static bool IsManuallyGradable(this ItemType itemType)

@@ -5,9 +5,9 @@ using MinoDex.Model.Item.Interactions;
 
 namespace MinoDex.Model.Item.Utilities
 {
-    public class TransactionInteractionCollectionUtil
+    public static class TransactionInteractionCollectionUtil
     {
-        public static List<JournalInteraction> RemoveEmpty(List<JournalInteraction> interactions)
+        public static List<JournalInteraction> RemoveEmpty(this List<JournalInteraction> interactions)
         {
             return interactions.Where((JournalInteraction i) => { return !i.IsEmpty(); }).ToList();
         }
@@ -33,7 +33,7 @@ namespace MinoDex.Model.Item.Utilities
         /// Entries sharing Code, PosNeg and InvoiceType collapse into one, kept in order of first
         /// appearance.
         /// </summary>
-        public static List<JournalInteraction> MergeAccounts(List<JournalInteraction> interactions)
+        public static List<JournalInteraction> MergeAccounts(this List<JournalInteraction> interactions)
         {
             List<JournalInteraction> result = new List<JournalInteraction>();
 
@@ -57,7 +57,7 @@ namespace MinoDex.Model.Item.Utilities
             return result;
         }
 
-        public static List<JournalInteraction> RemoveInvalid(List<JournalInteraction> interactions, AccountChart accountChart)
+        public static List<JournalInteraction> RemoveInvalid(this List<JournalInteraction> interactions, AccountChart accountChart)
         {
             return interactions.Where((JournalInteraction i) => { return !i.Invalid(accountChart); }).ToList();
         }
@@ -65,7 +65,7 @@ namespace MinoDex.Model.Item.Utilities
         /// <summary>
         /// Keeps only entries whose Amount is not exactly zero.
         /// </summary>
-        public static List<JournalInteraction> RemoveZeroAmounts(List<JournalInteraction> interactions)
+        public static List<JournalInteraction> RemoveZeroAmounts(this List<JournalInteraction> interactions)
         {
             return interactions.Where((JournalInteraction i) => { return i.Amount != 0; }).ToList();
         }

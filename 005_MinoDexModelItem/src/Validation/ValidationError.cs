@@ -19,4 +19,12 @@ public class ValidationError
         this.ItemType = itemType;
         this.Data = data;
     }
+
+    /// <summary>
+    /// An error whose data is two values, such as a name and the items it concerns.
+    /// </summary>
+    public ValidationError(ValidationErrorReason reason, ItemType? itemType, dynamic data, dynamic details)
+        : this(reason, itemType, new object[] { data, details })
+    {
+    }
 }

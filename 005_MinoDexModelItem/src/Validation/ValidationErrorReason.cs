@@ -85,6 +85,11 @@ namespace MinoDex.Model.Item.Validation
         NoMathProblems,
         InvalidMathProblems,
         MathSomeAnswersEmptyGap,
-        MathInvalidFormulaForEquivalentTest
+        MathInvalidFormulaForEquivalentTest,
+        // Rubric
+        RubricNoCriteria,
+        RubricNoCriteriaOrLevel,
+        // On background
+        DropZonesOverlap
     }
 }

@@ -1,0 +1,9 @@
+namespace MinoDex.Model.Item.Behaviors
+{
+    /// <summary>
+    /// A gap that drags are dropped on.
+    /// </summary>
+    public interface ITarget : IGap
+    {
+    }
+}
