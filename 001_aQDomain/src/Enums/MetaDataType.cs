@@ -34,6 +34,16 @@ public enum MetadataType
     /// Multiple editable predefined values.
     /// </summary>
     EditableMultiSelectEnum = 5,
+
+    /// <summary>
+    /// Number validation.
+    /// </summary>
+    Number = 6,
+
+    /// <summary>
+    /// No type chosen; the default 0 is Text, not Undefined.
+    /// </summary>
+    Undefined = -1
 }
 
 public static class MetadataTypeExtensions

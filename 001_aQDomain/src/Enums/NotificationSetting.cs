@@ -8,5 +8,9 @@ public enum NotificationSetting
     EnableExportMails = 1,
     EnableAdvancedReportMails, // = 2,
     EnableContentSharingMails, // = 3,
-    EnableItemCommentMails // = 4
+    EnableItemCommentMails, // = 4
+    ImportItemBanksCompleted, // = 5
+    ImportItemBanksFailed, // = 6
+    ItemBankImportConflictingInstancesDetected, // = 7
+    ChannelOutOfSyncWithTelicentral // = 8
 }

@@ -38,6 +38,8 @@ public static class ItemFactory
     ItemType.BalanceFillGaps,
     ItemType.BalanceDragDrop,
     ItemType.BalanceDropdown,
+    ItemType.BalanceMultipleChoice,
+    ItemType.BalanceOpenQuestion,
     ItemType.Canvas,
     ItemType.JournalEntry, 
     ItemType.UploadFileQuestion, 
@@ -108,6 +110,8 @@ public static class ItemFactory
       case ItemType.BalanceFillGaps:
       case ItemType.BalanceDragDrop:
       case ItemType.BalanceDropdown:
+      case ItemType.BalanceMultipleChoice:
+      case ItemType.BalanceOpenQuestion:
        item = CreateBalanceQuestion(type);
        break;
       case ItemType.Canvas:

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using MinoDex.Model.Common.Enums;
-using MinoDex.Model.Common.ValueObjects;
 using Nest;
 
 

@@ -16,7 +16,7 @@ public class Languages
         EmailTemplate = new HashSet<EmailTemplate>();
         PackageSessions = new HashSet<PackageSessions>();
         ScenarioLanguage = new HashSet<ScenarioLanguage>();
-        Template = new HashSet<Template>();
+        Template = new HashSet<Certification.Template>();
         TreeNodeLanguage = new HashSet<TreeNodeLanguage>();
         User = new HashSet<User>();
     }
@@ -27,7 +27,7 @@ public class Languages
     public ICollection<EmailTemplate> EmailTemplate { get; set; }
     public ICollection<PackageSessions> PackageSessions { get; set; }
     public ICollection<ScenarioLanguage> ScenarioLanguage { get; set; }
-    public ICollection<Template> Template { get; set; }
+    public ICollection<Certification.Template> Template { get; set; }
     public ICollection<TreeNodeLanguage> TreeNodeLanguage { get; set; }
     public ICollection<User> User { get; set; }
     /// <summary>

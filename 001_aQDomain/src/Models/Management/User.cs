@@ -54,8 +54,8 @@ public class User : OriginTrackingEntity
         AssignmentTemplatesModifiedByNavigation = new HashSet<AssignmentTemplate>();
         RegistrationAccessCodes = new HashSet<RegistrationAccessCodes>();
         ScheduleUser = new HashSet<ScheduleUser>();
-        TemplateCreatedByNavigation = new HashSet<Template>();
-        TemplateModifiedByNavigation = new HashSet<Template>();
+        TemplateCreatedByNavigation = new HashSet<Certification.Template>();
+        TemplateModifiedByNavigation = new HashSet<Certification.Template>();
         TreeHtmlExport = new HashSet<TreeHtmlExport>();
         TreeNodeCreatedByNavigation = new HashSet<TreeNode>();
         TreeNodeVersion = new HashSet<TreeNodeVersion>();
@@ -171,8 +171,8 @@ public class User : OriginTrackingEntity
     public virtual ICollection<TreeAssignmentTemplate> TreeAssignmentTemplatesModifiedByNavigation { get; set; }
     public virtual ICollection<RegistrationAccessCodes> RegistrationAccessCodes { get; set; }
     public virtual ICollection<ScheduleUser> ScheduleUser { get; set; }
-    public virtual ICollection<Template> TemplateCreatedByNavigation { get; set; }
-    public virtual ICollection<Template> TemplateModifiedByNavigation { get; set; }
+    public virtual ICollection<Certification.Template> TemplateCreatedByNavigation { get; set; }
+    public virtual ICollection<Certification.Template> TemplateModifiedByNavigation { get; set; }
     public virtual ICollection<TreeHtmlExport> TreeHtmlExport { get; set; }
     public virtual ICollection<TreeNode> TreeNodeCreatedByNavigation { get; set; }
     public virtual ICollection<TreeNodeVersion> TreeNodeVersion { get; set; }

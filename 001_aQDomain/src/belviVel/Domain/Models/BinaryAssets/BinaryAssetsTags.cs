@@ -1,6 +1,6 @@
-using belviVel.Domain.Models.Tagging;
+using aQ.Domain.Models.Tagging;
 
-namespace belviVel.Domain.Models.BinaryAssets
+namespace aQ.Domain.Models.BinaryAssets
 {
     /// <summary>
     /// Join row between a binary asset and a tag, with its own surrogate key BinaryAssetTagId

@@ -1,11 +1,11 @@
-using belviVel.Domain.Models.Entity;
-using belviVel.Domain.Models.Management;
-using belviVel.Domain.Models.Sessions;
-using belviVel.Domain.Models.Tree;
+using aQ.Domain.Models.Entity;
+using aQ.Domain.Models.Management;
+using aQ.Domain.Models.Sessions;
+using aQ.Domain.Models.Tree;
 using System;
 using System.Collections.Generic;
 
-namespace belviVel.Domain.Models.Contexts
+namespace aQ.Domain.Models.Contexts
 {
     public class PlayerContexts : ChannelEntity, IPlayerContext
     {

@@ -1,10 +1,10 @@
-using belviVel.Domain.Models.Management;
-using belviVel.Domain.Models.Security;
-using belviVel.Domain.Models.Tree;
+using aQ.Domain.Models.Management;
+using aQ.Domain.Models.Security;
+using aQ.Domain.Models.Tree;
 using System;
 using System.Collections.Generic;
 
-namespace belviVel.Domain.Models.Contexts
+namespace aQ.Domain.Models.Contexts
 {
     /// <summary>
     /// Player skin, with the creating and modifying users and the channel access entries that
