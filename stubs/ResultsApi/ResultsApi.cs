@@ -1,11 +1,17 @@
 // Stand-in for the results API and its token server, which can't be had here. It grants a
 // client-credentials token only to the client id and secret it is configured with, answers GET on
 // the API base address, and stores the result files posted to v1/offlinepackages/results in a
-// folder it names at start. Start: dotnet run --project stubs/ResultsApi -- --urls http://127.0.0.1:5080
+// folder it names at start. It also stands in for the formula rendering service that
+// MinoDex.Model.Common's converters call: formula/latex2mathml turns the form field latex into
+// MathML and formula/mathml2image turns the form field mml into a base64 SVG data address, both
+// built plainly from the text they are given, with no real typesetting.
+// Start: dotnet run --project stubs/ResultsApi -- --urls http://127.0.0.1:5080
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Configuration;
@@ -79,6 +85,20 @@ public static class ResultsApi
             await File.WriteAllBytesAsync(path, data);
             app.Logger.LogInformation("Stored {Path}", path);
             return Results.Created("/api/v1/offlinepackages/results/" + Path.GetFileName(file.FileName), null);
+        });
+
+        app.MapPost("/formula/latex2mathml", async (HttpRequest request) =>
+        {
+            var latex = (await request.ReadFormAsync())["latex"].ToString();
+            return Results.Text($"<math xmlns=\"http://www.w3.org/1998/Math/MathML\"><mtext>{WebUtility.HtmlEncode(latex)}</mtext></math>", "application/mathml+xml");
+        });
+
+        app.MapPost("/formula/mathml2image", async (HttpRequest request) =>
+        {
+            var mathml = (await request.ReadFormAsync())["mml"].ToString();
+            var text = WebUtility.HtmlEncode(WebUtility.HtmlDecode(Regex.Replace(mathml, "<[^>]*>", "")));
+            var svg = $"<svg xmlns=\"http://www.w3.org/2000/svg\"><text y=\"16\">{text}</text></svg>";
+            return Results.Text("data:image/svg+xml;base64," + Convert.ToBase64String(Encoding.UTF8.GetBytes(svg)));
         });
 
         return app;
