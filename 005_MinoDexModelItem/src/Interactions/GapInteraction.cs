@@ -25,9 +25,9 @@ namespace MinoDex.Model.Item.Interactions
 
         public override bool AnswerEquals(Interaction obj, Item.Items.Item question)
         {
-            // Only a plain GapInteraction matches; a DragInteraction never does, even with the
-            // same GapId.
-            return obj.GetType() == typeof(GapInteraction) && ((GapInteraction)obj).GapId == this.GapId && ValueEquals(obj, question);
+            // Only an interaction of the same type matches, so a DragInteraction never matches a
+            // plain GapInteraction, even with the same GapId.
+            return obj.GetType() == GetType() && ((GapInteraction)obj).GapId == this.GapId && ValueEquals(obj, question);
         }
 
         public override bool ValueEquals(Interaction obj, Item.Items.Item question)

@@ -33,11 +33,12 @@ namespace MinoDex.Model.Item.Interactions
         public string Feedback { get; set; }
 
         /// <summary>
-        /// By default an answer matches only when Equals matches; derived types can relax this.
+        /// By default an answer matches when Equals matches or when it gives the same values;
+        /// derived types can relax this.
         /// </summary>
         public virtual bool AnswerEquals(Interaction obj, Item.Items.Item question)
         {
-            return this.Equals(obj);
+            return this.Equals(obj) || ValueEquals(obj, question);
         }
 
         /// <summary>

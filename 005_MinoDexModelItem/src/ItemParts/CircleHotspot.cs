@@ -1,3 +1,4 @@
+using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.Enums;
 
 namespace MinoDex.Model.Item.ItemParts
@@ -5,7 +6,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// <summary>
     /// An ellipse hotspot with separate horizontal and vertical radii.
     /// </summary>
-    public class CircleHotspot : Hotspot
+    public class CircleHotspot : Hotspot, ICircularPositionedObject
     {
         public int RadiusX { get; set; }
 

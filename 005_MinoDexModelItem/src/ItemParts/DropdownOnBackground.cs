@@ -7,7 +7,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// <summary>
     /// A dropdown gap placed on a background picture instead of inline in text.
     /// </summary>
-    public class DropdownOnBackground : Dropdown, IGapOnBackground
+    public class DropdownOnBackground : Dropdown, IGapOnBackground, IRectangularPositionedObject
     {
         /// <summary>
         /// Position of the gap on the background picture
@@ -21,5 +21,10 @@ namespace MinoDex.Model.Item.ItemParts
         public GapSizing Sizing { get; set; }
 
         public uint Width { get; set; }
+
+        /// <summary>
+        /// A gap on the background is one line high; HotSpotRange treats the height 0 as 20.
+        /// </summary>
+        uint IRectangularObject.Height { get => 0; set { } }
     }
 }

@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.Enums;
 using MinoDex.Model.Item.General;
 using MinoDex.Model.Item.Utilities.JsonConverters;
@@ -9,7 +10,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// Hotspot is abstract, so HotspotConverter picks the concrete subclass when reading JSON.
     /// </summary>
     [JsonConverter(typeof(HotspotConverter))]
-    public abstract class Hotspot
+    public abstract class Hotspot : IPositionedRotatableObject
     {
                         public int Id { get; set; }
 

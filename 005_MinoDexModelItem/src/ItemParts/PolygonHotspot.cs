@@ -1,3 +1,4 @@
+using MinoDex.Model.Item.Behaviors;
 using System.Collections.Generic;
 using MinoDex.Model.Item.Enums;
 using MinoDex.Model.Item.General;
@@ -7,7 +8,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// <summary>
     /// A hotspot whose outline is the ordered list of Points.
     /// </summary>
-    public class PolygonHotspot : Hotspot
+    public class PolygonHotspot : Hotspot, IPolygonPositionedObject
     {
                         /// <summary>
                         /// Starts with an empty list so adding points never needs a null check.

@@ -8,7 +8,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// <summary>
     /// A drop target placed on a background image, with optional polygon hotspots.
     /// </summary>
-    public class TargetOnBackground : InteractionElement, ITarget, IGapOnBackground
+    public class TargetOnBackground : InteractionElement, ITarget, IGapOnBackground, IRectangularPositionedObject
     {
                         /// <summary>
         /// A target on background part is positioned in the relatively to the associated image which acts as a background for it. The values of <see cref="X"/> and <see cref="Y"/> properties must be in the range between 0 and 1 (middle point = 0.5).
@@ -31,6 +31,11 @@ namespace MinoDex.Model.Item.ItemParts
         public GapSizing Sizing { get; set; }
 
         public uint Width { get; set; }
+
+        /// <summary>
+        /// A gap on the background is one line high; HotSpotRange treats the height 0 as 20.
+        /// </summary>
+        uint IRectangularObject.Height { get => 0; set { } }
 
     }
 }

@@ -7,7 +7,7 @@ namespace MinoDex.Model.Item.ItemParts
     /// <summary>
     /// A typed gap placed on a background picture.
     /// </summary>
-    public class TextGapOnBackground : TextGap, IGapOnBackground
+    public class TextGapOnBackground : TextGap, IGapOnBackground, IRectangularPositionedObject
     {
                         public Point Position { get; set; }
         public Point[] EndPoints { get; set; }
@@ -19,5 +19,10 @@ namespace MinoDex.Model.Item.ItemParts
         public GapSizing Sizing { get; set; }
 
         public uint Width { get; set; }
+
+        /// <summary>
+        /// A gap on the background is one line high; HotSpotRange treats the height 0 as 20.
+        /// </summary>
+        uint IRectangularObject.Height { get => 0; set { } }
     }
 }

@@ -9,7 +9,7 @@ using MinoDex.Model.Item.Validation;
 namespace MinoDex.Model.Item.Items
 {
     /// <summary>
-    /// Dropdown gaps inline in text. Texts starts empty rather than null.
+    /// Dropdown gaps inline in text. Texts and Gaps start empty rather than null.
     /// </summary>
     public class DropdownInTextQuestion : GapsQuestion<Dropdown, GapInteraction>, IInlineQuestion
     {
@@ -17,6 +17,7 @@ namespace MinoDex.Model.Item.Items
         { 
             Type = ItemType.DropdownInText;
             Texts = new General.Text[0];
+            Gaps = new Dropdown[0];
         }
         public General.Text[] Texts { get; set; }
         public bool Shuffle { get; set; }

@@ -17,7 +17,12 @@ namespace MinoDex.Model.Item.Items
         /// Setting Type here lets validation errors and interaction parsing treat this item as a
         /// verb conjugation question.
         /// </summary>
-        public VerbConjugationQuestion() => Type = ItemType.VerbConjugation;
+        public VerbConjugationQuestion()
+        {
+            Type = ItemType.VerbConjugation;
+            Texts = new Text[0];
+            Gaps = new VerbConjugationGap[0];
+        }
 
         public Text[] Texts { get; set; }
 

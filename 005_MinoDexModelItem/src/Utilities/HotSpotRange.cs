@@ -58,7 +58,7 @@ namespace MinoDex.Model.Item.Utilities
 				// Shifts by half the rotated diagonal: a 40x20 rectangle at angle 0 and top-left
 				// (10,10) gets center (30,20).
 				newObject.Position.X = (int)(newObject.Position.X + (rect.Width * Math.Cos(rotation) - rect.Height * Math.Sin(rotation)) / 2);
-				newObject.Position.Y = (int)(newObject.Position.Y + (rect.Width * Math.Cos(rotation) + rect.Height * Math.Sin(rotation)) / 2);
+				newObject.Position.Y = (int)(newObject.Position.Y + (rect.Width * Math.Sin(rotation) + rect.Height * Math.Cos(rotation)) / 2);
 			}
 
 			return newObject;
@@ -437,7 +437,9 @@ namespace MinoDex.Model.Item.Utilities
 
 		private static IPositionedObject CloneObject(IPositionedObject source)
 		{
-			return JsonConvert.DeserializeObject<IPositionedObject>(JsonConvert.SerializeObject(source));
+			// The concrete type is written along, since an interface can't be created as such.
+			var settings = new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Objects };
+			return JsonConvert.DeserializeObject<IPositionedObject>(JsonConvert.SerializeObject(source, settings), settings);
 		}
 	}
 }
