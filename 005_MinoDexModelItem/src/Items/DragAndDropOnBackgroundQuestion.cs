@@ -24,6 +24,16 @@ namespace MinoDex.Model.Item.Items
         public LineEndpointType LineEndpointType { get; set; }
         public bool IsBackgroundScaled { get; set; }
 
+        /// <summary>
+        /// Checks the background, the drop zones, their correct answers and their overlap.
+        /// </summary>
+        public override System.Collections.Generic.List<ValidationError> ValidateQuestion()
+        {
+            var errors = base.ValidateQuestion();
+            errors.AddRange(Utilities.OnBackgroundUtil.ValidateQuestion(Background, Type, Gaps?.Cast<IGapOnBackground>().ToList(), SolutionInteractions.Cast<GapInteraction>().ToList()));
+            return errors;
+        }
+
         public bool ShowGaps { get; set; }
 
         public bool ShowGapBorders { get; set; }

@@ -1,3 +1,5 @@
+using MinoDex.Model.Item.Interactions;
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using MinoDex.Model.Common.Enums;
@@ -21,5 +23,15 @@ namespace MinoDex.Model.Item.Items
         public bool ShowLines { get; set; }
         public LineEndpointType LineEndpointType { get; set; }
         public bool IsBackgroundScaled { get; set; }
+
+        /// <summary>
+        /// Checks the background, the drop zones, their correct answers and their overlap.
+        /// </summary>
+        public override System.Collections.Generic.List<ValidationError> ValidateQuestion()
+        {
+            var errors = base.ValidateQuestion();
+            errors.AddRange(Utilities.OnBackgroundUtil.ValidateQuestion(Background, Type, Gaps?.Cast<IGapOnBackground>().ToList(), SolutionInteractions.Cast<GapInteraction>().ToList()));
+            return errors;
+        }
     }
 }

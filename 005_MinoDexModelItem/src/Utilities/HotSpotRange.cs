@@ -361,7 +361,7 @@ namespace MinoDex.Model.Item.Utilities
 					var p3 = pointsRotatedToObject[(j + 2) % pointsRotatedToObject.Count];
 
 					var y = GetYForXOnLine(p1, p2, x);
-					if (y == null || (x == p2.X && p2.X != p3.X))
+					if (y != null && !(x == p2.X && p2.X != p3.X))
 					{
 						var previousP = pointsRotatedToObject[(j + pointsRotatedToObject.Count - 1) % pointsRotatedToObject.Count];
 						var twoPointsAgoP = pointsRotatedToObject[(j + pointsRotatedToObject.Count - 2) % pointsRotatedToObject.Count];

@@ -60,7 +60,7 @@ public static class ItemBinaryAssetUtility
         // This is a catch all for an Asset Item/ contenttype, JSon based
         // Format is configuration based, therefore uncertain regarding structure
         // Most likely there will be "Id" and "$type": "MinoDex.Model.Item.General.Asset, MinoDex.Model.Item".
-        regex = new Regex(@"(?:\{[^\{\}]*?""\$type""\s*:\s*""Dalvator\.Education\.Model\.Item\.General\.Asset,\s*Dalvator\.Education\.Model\.Item""[^\{\}]*?""(?:Id|id)""\s*:\s*""?(\d+)[^\{]*?\})|(?:\{[^\{]*?""(?:Id|id)""\s*:\s*""?(\d+)[^\{\}]*?""\$type""\s*:\s*""Dalvator\.Education\.Model\.Item\.General\.Asset,\s*Dalvator\.Education\.Model\.Item""[^\{\}]*?\})", RegexOptions.Singleline);
+        regex = new Regex(@"(?:\{[^\{\}]*?""\$type""\s*:\s*""MinoDex\.Model\.Item\.General\.Asset,\s*MinoDex\.Model\.Item""[^\{\}]*?""(?:Id|id)""\s*:\s*""?(\d+)[^\{]*?\})|(?:\{[^\{]*?""(?:Id|id)""\s*:\s*""?(\d+)[^\{\}]*?""\$type""\s*:\s*""MinoDex\.Model\.Item\.General\.Asset,\s*MinoDex\.Model\.Item""[^\{\}]*?\})", RegexOptions.Singleline);
 
         // The two alternatives cover "$type" before or after the Id inside one object; only one
         // group succeeds per match.

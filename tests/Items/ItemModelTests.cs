@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Extensions.DependencyInjection;
+using MinoDex.Model.Common.Enums;
+using MinoDex.Model.Item;
+using MinoDex.Model.Item.Converters;
+using MinoDex.Model.Item.Factories;
+using MinoDex.Model.Item.ItemContent;
+using MinoDex.Model.Item.Items;
+using Xunit;
+
+namespace Tests.Items;
+
+public class ItemModelTests
+{
+    private static readonly ItemType[] FactoryTypes = (ItemType[])typeof(ItemFactory).GetField("_typesWithInitialContentRow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+    [Fact]
+    public void FactoryCreatesEveryTypeItListsWithDefaultContent()
+    {
+        foreach (var type in FactoryTypes)
+        {
+            var item = (Item)ItemFactory.CreateItem(type, 16);
+
+            Assert.Equal((type, 16), (item.Type, item.FontSize));
+            Assert.IsType<TextComponent>(item.Content.Rows[0]);
+            Assert.Equal(type == ItemType.ContentItem ? 1 : 2, item.Content.Rows.Count);
+            if (item.GetType().GetProperty("SolutionInteractions")?.GetValue(item) is Array solutions && type is ItemType.MultipleChoice or ItemType.Matrix or ItemType.ArrangeVertical)
+            {
+                Assert.NotEmpty(solutions);
+            }
+        }
+
+        Assert.Equal("Itemtype is not known, add the item in the factory", Assert.Throws<Exception>(() => ItemFactory.CreateItem(ItemType.Dialog)).Message);
+    }
+
+    [Fact]
+    public void ConvertServiceTurnsFactoryItemsIntoEveryTargetItLists()
+    {
+        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
+        bool Listed(ItemType target)
+        {
+            try
+            {
+                service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.MultipleChoice), target);
+                return true;
+            }
+            catch (NotImplementedException e)
+            {
+                return !e.Message.Contains(nameof(ItemConvertService));
+            }
+        }
+        var targets = Enum.GetValues<ItemType>().Where(Listed).ToList();
+
+        Assert.Equal(22, targets.Count);
+        Assert.Contains(ItemType.BalanceOpenQuestion, targets);
+        foreach (var source in new[] { ItemType.MultipleChoice, ItemType.FillGaps, ItemType.DropdownInText, ItemType.DragDropInText, ItemType.ArrangeVertical, ItemType.VerbConjugation })
+        {
+            foreach (var target in targets)
+            {
+                var converted = service.ConvertItem((Item)ItemFactory.CreateItem(source), target);
+                Assert.True(converted.Type == target, $"{source} to {target} gave {converted.Type}");
+            }
+        }
+
+        Assert.Throws<NotImplementedException>(() => service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.FillGaps), ItemType.Dialog));
+    }
+}
