@@ -13,11 +13,7 @@ namespace MinoDex.Model.Item.Utilities
 			{
 				ItemType.OpenQuestion,
 				ItemType.Rubric,
-				ItemType.OpenQuestion,
-				ItemType.Rubric,
-				ItemType.Rubric,
-				ItemType.Canvas,
-				ItemType.Rubric
+				ItemType.Canvas
 			});
 		
 		public static bool IsManuallyGradable(this ItemType itemType)
