@@ -62,8 +62,10 @@ public sealed class ServiceHarness : IAsyncDisposable
     public async Task StopService()
     {
         var host = (IHost)typeof(belviVel.OfflineResultsService.ServiceContainer).GetField("_host", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_container);
+        var stopped = new TaskCompletionSource();
+        host.Services.GetRequiredService<IHostApplicationLifetime>().ApplicationStopped.Register(() => stopped.TrySetResult());
         _container.Stop();
-        await host.WaitForShutdownAsync().WaitAsync(TimeSpan.FromSeconds(30));
+        await stopped.Task.WaitAsync(TimeSpan.FromSeconds(30));
         _container = null;
     }
 
