@@ -1,5 +1,5 @@
-using System.Linq;
 using Newtonsoft.Json;
+using System.Linq;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;

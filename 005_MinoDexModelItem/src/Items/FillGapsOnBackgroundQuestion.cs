@@ -1,10 +1,10 @@
-using MinoDex.Model.Item.Interactions;
-using System.Linq;
 using Newtonsoft.Json;
 using System;
+using System.Linq;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Behaviors;
 using MinoDex.Model.Item.General;
+using MinoDex.Model.Item.Interactions;
 using MinoDex.Model.Item.ItemParts;
 using MinoDex.Model.Item.Validation;
 
