@@ -6,6 +6,7 @@ using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item;
 using MinoDex.Model.Item.Converters;
 using MinoDex.Model.Item.Factories;
+using MinoDex.Model.Item.Interactions;
 using MinoDex.Model.Item.ItemContent;
 using MinoDex.Model.Item.Items;
 using Xunit;
@@ -65,5 +66,36 @@ public class ItemModelTests
         }
 
         Assert.Throws<NotImplementedException>(() => service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.FillGaps), ItemType.Dialog));
+    }
+
+    [Fact]
+    public void MatchingConvertsToColumnsLikeAnyOrderingQuestion()
+    {
+        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
+        var matching = (OrderVerticallyQuestion)ItemFactory.CreateItem(ItemType.Matching);
+
+        var columns = (DragAndDropInColumnsQuestion)service.ConvertItem(matching, ItemType.DragDropInColumns);
+
+        Assert.Equal(matching.Columns.Select(c => c.Id), columns.Gaps.Select(g => g.Id));
+        Assert.Equal(matching.Columns.SelectMany(c => c.Drags).Select(d => d.Id), columns.Drags.Select(d => d.Id));
+        Assert.Equal(matching.SolutionInteractions.Length, columns.SolutionInteractions.Length);
+    }
+
+    [Fact]
+    public void ChoiceConversionsKeepTheSourcesKey()
+    {
+        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
+        var choice = (MultipleChoiceQuestion)ItemFactory.CreateItem(ItemType.MultipleChoice);
+        choice.Choices[0].Value = "Mars";
+        choice.Choices[1].Value = "Venus";
+
+        var response = (MultipleChoiceQuestion)service.ConvertItem(choice, ItemType.MultipleResponse);
+        Assert.Empty(response.ValidateQuestion());
+        var mars = ScoringTests.Score(response, new ChoiceInteraction { ChoiceId = 0, Selected = true }, new ChoiceInteraction { ChoiceId = 1, Selected = false });
+        Assert.Equal(response.MaximumScore, mars.Score);
+
+        var matrix = (MatrixQuestion)service.ConvertItem(response, ItemType.Matrix);
+        Assert.Empty(matrix.ValidateQuestion());
+        Assert.Equal(new[] { 0 }, matrix.SolutionInteractions[0].ChoiceInteractions.Where(c => c.Selected && c.Correct).Select(c => c.ColumnId));
     }
 }

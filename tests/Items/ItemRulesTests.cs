@@ -118,4 +118,12 @@ public class ItemRulesTests
         Assert.True(FabricUtil.ObjectsOverlap(new RectangleHotspot { Position = new Point { X = 0, Y = 0 }, Width = 40, Height = 2, Angle = 90 }, new RectangleHotspot { Position = new Point { X = 0, Y = 15 }, Width = 4, Height = 4 }));
         Assert.Throws<System.Exception>(() => FabricUtil.ObjectsOverlap(null, square));
     }
+
+    [Fact]
+    public void TurnedRectangleOverlapsWhatLiesInsideIt()
+    {
+        var turned = new RectangleHotspot { Position = new Point { X = 0, Y = 0 }, Width = 20, Height = 20, Angle = 45 };
+
+        Assert.True(FabricUtil.ObjectsOverlap(turned, new RectangleHotspot { Position = new Point { X = -8, Y = 0 }, Width = 2, Height = 2 }));
+    }
 }

@@ -75,4 +75,17 @@ public class CommonAndAssignmentModelTests
         Assert.IsType<Resource>(resources[1]);
         Assert.IsType<Resource>(resources[2]);
     }
+
+    [Fact]
+    public void ResourceListConverterWritesWhatItReads()
+    {
+        var settings = JsonSettings.Settings;
+        settings.Converters.Add(new ResourceListConverter());
+        var resources = new List<Resource> { new ExternalContentResource { Key = "web", Url = "http://127.0.0.1/page" }, new Resource { Key = "button.print", Show = true } };
+
+        var back = JsonConvert.DeserializeObject<List<Resource>>(JsonConvert.SerializeObject(resources, settings), settings);
+
+        Assert.Equal("http://127.0.0.1/page", Assert.IsType<ExternalContentResource>(back[0]).Url);
+        Assert.Equal(("button.print", true), (Assert.IsType<Resource>(back[1]).Key, back[1].Show));
+    }
 }

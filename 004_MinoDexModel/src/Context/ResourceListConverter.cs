@@ -41,8 +41,12 @@ namespace MinoDex.Model.Context
 
         public override void WriteJson(JsonWriter writer, List<Resource> value, JsonSerializer serializer)
         {
-            // Written with the serializer's own settings.
-            serializer.Serialize(writer, value);
+            // Each resource is written with the serializer's own settings; the list itself would
+            // come back to this converter.
+            writer.WriteStartArray();
+            foreach (var resource in value)
+                serializer.Serialize(writer, resource);
+            writer.WriteEndArray();
         }
     }
 }

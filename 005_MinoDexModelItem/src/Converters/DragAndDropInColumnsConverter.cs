@@ -16,7 +16,7 @@ namespace MinoDex.Model.Item.Converters
         {
             // Both ordering types are cast to OrderVerticallyQuestion, so an ordering question
             // must actually be that class.
-            if (source.Type == ItemType.ArrangeVertical || source.Type == ItemType.ArrangeVertical)
+            if (source.Type == ItemType.ArrangeVertical || source.Type == ItemType.Matching)
             {
                 return ConvertOrderVertically(source as OrderVerticallyQuestion);
             }

@@ -88,7 +88,7 @@ namespace MinoDex.Model.Item.Converters
                             RowId = 0,
                             ColumnId = x.ChoiceId,
                             Correct = x.Correct,
-                            Selected = question.AllowMultiple ? !x.Correct : x.Selected,
+                            Selected = x.Selected,
                             Score = question.AllowMultiple ? x.Correct ? 1 : 0 : x.Score,
                             Feedback = x.Feedback,
                             Guid = x.Guid,

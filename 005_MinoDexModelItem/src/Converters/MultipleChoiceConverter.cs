@@ -57,11 +57,10 @@ namespace MinoDex.Model.Item.Converters
             if (allowMultiple)
                 question.AutomaticGuessCorrection = false;
 
-            // Each solution entry has its Correct flag set to the opposite of Selected, and only a
-            // multiple response target gives correct entries a score of 1.
+            // Each solution entry keeps its Correct and Selected flags, and only a multiple
+            // response target gives correct entries a score of 1.
             foreach (var t in question.SolutionInteractions)
             {
-                t.Correct = !t.Selected;
                 t.Score = (t.Correct && allowMultiple) ? 1 : 0;
             }
             

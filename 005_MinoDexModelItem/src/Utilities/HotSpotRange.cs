@@ -334,9 +334,8 @@ namespace MinoDex.Model.Item.Utilities
 
 				var yValues = new List<double?>() { y1, y2, y3, y4 };
 
-				// Only filled when the top edge meets x; for a rotated rectangle, columns crossed
-				// only by the side edges give no span.
-				if (y1 != null)
+				// Filled when any edge meets x, with the span of the edges that meet it.
+				if (yValues.Any(y => y != null))
 				{
 					hotSpotRanges.Add(new HotSpotRange
 					{
