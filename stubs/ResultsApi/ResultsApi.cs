@@ -1,5 +1,6 @@
 // Stand-in for the results API and its token server, which can't be had here. It grants a
-// client-credentials token only to the client id and secret it is configured with, answers GET on
+// client-credentials token only to the client id and secret it is configured with, signed with that
+// secret so that it still holds after a restart until it expires, answers GET on
 // the API base address, and stores the result files posted to v1/offlinepackages/results in a
 // folder it names at start. It also stands in for the formula rendering service that
 // MinoDex.Model.Common's converters call: formula/latex2mathml turns the form field latex into
@@ -7,9 +8,9 @@
 // built plainly from the text they are given, with no real typesetting.
 // Start: dotnet run --project stubs/ResultsApi -- --urls http://127.0.0.1:5080
 using System;
-using System.Collections.Concurrent;
 using System.IO;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Builder;
@@ -34,7 +35,8 @@ public static class ResultsApi
         Directory.CreateDirectory(storeFolder);
         app.Logger.LogInformation("Storing uploaded result files in {StoreFolder}", storeFolder);
 
-        var tokens = new ConcurrentDictionary<string, DateTime>();
+        // A token is base64 of "expiry:client" (Unix seconds), a dot, and the hex HMAC of that part.
+        string Sign(string claims) => Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes(clientSecret), Encoding.UTF8.GetBytes(claims)));
 
         app.MapPost("/connect/token", async (HttpRequest request) =>
         {
@@ -53,8 +55,8 @@ public static class ResultsApi
                 return Results.Json(new { error = "invalid_client" }, statusCode: StatusCodes.Status400BadRequest);
             }
 
-            var token = Guid.NewGuid().ToString("N");
-            tokens[token] = DateTime.UtcNow.AddSeconds(lifetime);
+            var claims = Convert.ToBase64String(Encoding.UTF8.GetBytes($"{DateTimeOffset.UtcNow.AddSeconds(lifetime).ToUnixTimeSeconds()}:{clientId}"));
+            var token = claims + "." + Sign(claims);
             return Results.Json(new { access_token = token, token_type = "Bearer", expires_in = lifetime });
         });
 
@@ -62,8 +64,9 @@ public static class ResultsApi
 
         app.MapPost("/api/v1/offlinepackages/results", async (HttpRequest request) =>
         {
-            var header = request.Headers.Authorization.ToString();
-            if (!header.StartsWith("Bearer ") || !tokens.TryGetValue(header[7..], out var expires) || expires < DateTime.UtcNow)
+            var token = request.Headers.Authorization.ToString().Split(' ', '.');
+            if (token.Length != 3 || token[0] != "Bearer" || Sign(token[1]) != token[2]
+                || long.Parse(Encoding.UTF8.GetString(Convert.FromBase64String(token[1])).Split(':')[0]) < DateTimeOffset.UtcNow.ToUnixTimeSeconds())
             {
                 return Results.Unauthorized();
             }

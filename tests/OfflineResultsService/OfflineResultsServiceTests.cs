@@ -104,17 +104,19 @@ public class OfflineResultsServiceTests
     public async Task WaitsForTheApiBeforeTheNextRound()
     {
         await using var harness = new ServiceHarness();
-        await harness.StartApi();
+        await harness.StartApi(tokenLifetimeSeconds: 3600);
         var port = harness.Port;
+        var before = harness.WriteResult("before", "Completed", Old);
         harness.StartService();
-        await Task.Delay(TimeSpan.FromSeconds(2));
+        await ServiceHarness.Until(() => File.Exists(Path.ChangeExtension(before, ".bak")));
         await harness.StopApi();
         var waiting = harness.WriteResult("waiting", "Completed", Old);
 
         // The round at 60 s finds the API down; its checks fail and back off for five minutes.
         await Task.Delay(TimeSpan.FromSeconds(65));
         Assert.True(File.Exists(waiting));
-        await harness.StartApi(port);
+        // The restarted API takes the token it granted before, which the service still holds.
+        await harness.StartApi(port, 3600);
 
         await ServiceHarness.Until(() => File.Exists(Path.ChangeExtension(waiting, ".bak")), 330);
     }

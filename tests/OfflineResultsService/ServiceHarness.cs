@@ -36,9 +36,9 @@ public sealed class ServiceHarness : IAsyncDisposable
     public string StoreFolder { get; } = Directory.CreateTempSubdirectory("results-api-").FullName;
     public int Port { get; private set; }
 
-    public async Task StartApi(int port = 0)
+    public async Task StartApi(int port = 0, int tokenLifetimeSeconds = 45)
     {
-        _api = ResultsApi.ResultsApi.Create(new[] { "--urls", $"http://127.0.0.1:{port}", "--StoreFolder", StoreFolder, "--TokenLifetimeSeconds", "45", "--Logging:LogLevel:Default", "Warning" });
+        _api = ResultsApi.ResultsApi.Create(new[] { "--urls", $"http://127.0.0.1:{port}", "--StoreFolder", StoreFolder, "--TokenLifetimeSeconds", tokenLifetimeSeconds.ToString(), "--Logging:LogLevel:Default", "Warning" });
         await _api.StartAsync();
         Port = new Uri(_api.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First()).Port;
     }
