@@ -16,6 +16,7 @@ namespace Tests.Items;
 public class ItemModelTests
 {
     private static readonly ItemType[] FactoryTypes = (ItemType[])typeof(ItemFactory).GetField("_typesWithInitialContentRow", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+    private static readonly IItemConvertService Service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
 
     [Fact]
     public void FactoryCreatesEveryTypeItListsWithDefaultContent()
@@ -39,12 +40,11 @@ public class ItemModelTests
     [Fact]
     public void ConvertServiceTurnsFactoryItemsIntoEveryTargetItLists()
     {
-        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
         bool Listed(ItemType target)
         {
             try
             {
-                service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.MultipleChoice), target);
+                Service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.MultipleChoice), target);
                 return true;
             }
             catch (NotImplementedException e)
@@ -60,21 +60,20 @@ public class ItemModelTests
         {
             foreach (var target in targets)
             {
-                var converted = service.ConvertItem((Item)ItemFactory.CreateItem(source), target);
+                var converted = Service.ConvertItem((Item)ItemFactory.CreateItem(source), target);
                 Assert.True(converted.Type == target, $"{source} to {target} gave {converted.Type}");
             }
         }
 
-        Assert.Throws<NotImplementedException>(() => service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.FillGaps), ItemType.Dialog));
+        Assert.Throws<NotImplementedException>(() => Service.ConvertItem((Item)ItemFactory.CreateItem(ItemType.FillGaps), ItemType.Dialog));
     }
 
     [Fact]
     public void MatchingConvertsToColumnsLikeAnyOrderingQuestion()
     {
-        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
         var matching = (OrderVerticallyQuestion)ItemFactory.CreateItem(ItemType.Matching);
 
-        var columns = (DragAndDropInColumnsQuestion)service.ConvertItem(matching, ItemType.DragDropInColumns);
+        var columns = (DragAndDropInColumnsQuestion)Service.ConvertItem(matching, ItemType.DragDropInColumns);
 
         Assert.Equal(matching.Columns.Select(c => c.Id), columns.Gaps.Select(g => g.Id));
         Assert.Equal(matching.Columns.SelectMany(c => c.Drags).Select(d => d.Id), columns.Drags.Select(d => d.Id));
@@ -84,17 +83,16 @@ public class ItemModelTests
     [Fact]
     public void ChoiceConversionsKeepTheSourcesKey()
     {
-        var service = new ServiceCollection().AddItemConverters().BuildServiceProvider().GetRequiredService<IItemConvertService>();
         var choice = (MultipleChoiceQuestion)ItemFactory.CreateItem(ItemType.MultipleChoice);
         choice.Choices[0].Value = "Mars";
         choice.Choices[1].Value = "Venus";
 
-        var response = (MultipleChoiceQuestion)service.ConvertItem(choice, ItemType.MultipleResponse);
+        var response = (MultipleChoiceQuestion)Service.ConvertItem(choice, ItemType.MultipleResponse);
         Assert.Empty(response.ValidateQuestion());
         var mars = ScoringTests.Score(response, new ChoiceInteraction { ChoiceId = 0, Selected = true }, new ChoiceInteraction { ChoiceId = 1, Selected = false });
         Assert.Equal(response.MaximumScore, mars.Score);
 
-        var matrix = (MatrixQuestion)service.ConvertItem(response, ItemType.Matrix);
+        var matrix = (MatrixQuestion)Service.ConvertItem(response, ItemType.Matrix);
         Assert.Empty(matrix.ValidateQuestion());
         Assert.Equal(new[] { 0 }, matrix.SolutionInteractions[0].ChoiceInteractions.Where(c => c.Selected && c.Correct).Select(c => c.ColumnId));
     }
