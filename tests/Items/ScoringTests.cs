@@ -60,17 +60,24 @@ public class ScoringTests
     }
 
     [Fact]
-    public void MatrixAnswerEqualToTheSolutionScores()
+    public void MatrixFromTheFactoryScoresEachCell()
     {
-        MatrixInteraction Cells(params (int Column, int Row)[] cells) => new MatrixInteraction
+        var question = (MatrixQuestion)ItemFactory.CreateItem(ItemType.Matrix);
+        foreach (var cell in question.SolutionInteractions[0].ChoiceInteractions)
+            cell.Correct = cell.Selected == (cell.RowId == cell.ColumnId);
+        MatrixInteraction Answer(params int[] selectedRows) => new MatrixInteraction
         {
-            ChoiceInteractions = cells.Select(c => new MatrixChoiceInteraction { ColumnId = c.Column, RowId = c.Row, Selected = true }).ToArray()
+            ChoiceInteractions = question.InitialInteractions[0].ChoiceInteractions
+                .Select(c => new MatrixChoiceInteraction { ColumnId = c.ColumnId, RowId = c.RowId, Selected = c.RowId == c.ColumnId && selectedRows.Contains(c.RowId) }).ToArray()
         };
-        var solution = Cells((0, 0), (1, 1));
-        solution.Correct = true;
-        var question = new MatrixQuestion { ScoringType = ScoringType.MinMax, OverriddenMaximumScore = 2, SolutionInteractions = new[] { solution } };
+        Assert.Empty(question.ValidateQuestion());
 
-        AssertFullAndPartial(question, new[] { Cells((0, 0), (1, 1)) }, new[] { Cells((0, 0), (0, 1)) });
+        AssertFullAndPartial(question, new[] { Answer(0, 1) }, new[] { Answer(0) });
+        Assert.Equal(question.MinimumScore, Score(question, Answer(0)).Score);
+        var reordered = Answer(0, 1);
+        reordered.ChoiceInteractions = reordered.ChoiceInteractions.Reverse().ToArray();
+        var evaluation = Score(question, reordered);
+        Assert.Equal((question.MaximumScore, true), (evaluation.Score, evaluation.Correct));
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Enums;
+using MinoDex.Model.Item.Evaluations;
 using MinoDex.Model.Item.Interactions;
 using MinoDex.Model.Item.ItemParts;
 using MinoDex.Model.Item.Validation;
@@ -57,6 +58,14 @@ namespace MinoDex.Model.Item.Items
                 }
                 return (float)SolutionInteractions[0].ChoiceInteractions.Where(x => x.Correct).Sum(x => x.Score);
             }
+        }
+
+        /// <inheritdoc />
+        public override InteractionEvaluation EvaluateInteraction(MatrixInteraction interaction, MatrixInteraction[] solutions, List<MatrixInteraction> usedSolutions)
+        {
+            // The key is kept on the cells of the first solution, so the answer is evaluated
+            // cell by cell against it.
+            return interaction.Evaluate(solutions.FirstOrDefault(), this);
         }
 
         /// <summary>

@@ -72,6 +72,14 @@ namespace MinoDex.Model.Item.Items
         }
 
         /// <inheritdoc />
+        public override InteractionEvaluation EvaluateInteraction(MatrixInteraction interaction, MatrixInteraction[] solutions, List<MatrixInteraction> usedSolutions)
+        {
+            // The key is kept on the cells of the first solution, so the answer is evaluated
+            // cell by cell against it.
+            return interaction.Evaluate(solutions.FirstOrDefault(), this);
+        }
+
+        /// <inheritdoc />
         public override List<ValidationError> ValidateQuestion()
         {
             var errors = base.ValidateQuestion();
