@@ -117,7 +117,7 @@ internal class OfflineResultsService : IHostedService
                     var sessionFinished = false;
                     await using (var fileStream = File.OpenRead(file))
                     {
-                        var response = await UploadAqrFile(fileStream, fileName);
+                        using var response = await UploadAqrFile(fileStream, fileName);
                         if (response.StatusCode == HttpStatusCode.OK || response.StatusCode == HttpStatusCode.Created)
                         {
                             _logger.LogInformation(file + " uploaded");
@@ -301,7 +301,7 @@ internal class OfflineResultsService : IHostedService
             try
             {
                 // An empty relative URI requests the configured base address itself.
-                var response = await _http.GetAsync("", HttpCompletionOption.ResponseHeadersRead);
+                using var response = await _http.GetAsync("", HttpCompletionOption.ResponseHeadersRead);
                 internet = response.IsSuccessStatusCode;
 
                 if (!response.IsSuccessStatusCode)

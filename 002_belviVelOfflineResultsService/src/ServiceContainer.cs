@@ -84,9 +84,8 @@ internal class ServiceContainer : ServiceBase
         _logger.LogDebug("Stopping the service container...");
         try
         {
-            // StopAsync is not awaited, so OnStop returns before hosted services have finished
-            // stopping.
-            _host.StopAsync();
+            // OnStop waits until the hosted services have finished stopping.
+            _host.StopAsync().GetAwaiter().GetResult();
         }
         finally
         {

@@ -230,6 +230,8 @@ public class DomainTests
         Assert.Same(copy, copied.AdvancedReport);
         Assert.Equal(9, Assert.Single(copied.Filters).ScheduleId);
         Assert.NotSame(schedules.Filters.Single(), copied.Filters.Single());
+        Assert.Equal(7, new AdvancedReport { AdvancedReportId = 7 }.Copy().OriginalAdvancedReportId);
+        Assert.Equal(21, new ExportIt1000Configuration().Port);
 
         var task = new ImportTask();
         task.HasStarted(Now);

@@ -95,5 +95,26 @@ public class ItemModelTests
         var matrix = (MatrixQuestion)Service.ConvertItem(response, ItemType.Matrix);
         Assert.Empty(matrix.ValidateQuestion());
         Assert.Equal(new[] { 0 }, matrix.SolutionInteractions[0].ChoiceInteractions.Where(c => c.Selected && c.Correct).Select(c => c.ColumnId));
+
+        var single = (MultipleChoiceQuestion)Service.ConvertItem(response, ItemType.MultipleChoice);
+        Assert.Equal(1f, single.CalculatedMaximumScore);
+        Assert.Empty(((MultipleChoiceQuestion)Service.ConvertItem(new MultipleChoiceQuestion { SolutionInteractions = null }, ItemType.MultipleResponse)).SolutionInteractions);
+        matrix.SolutionInteractions = new MatrixInteraction[0];
+        Assert.Empty(((MultipleChoiceQuestion)Service.ConvertItem(matrix, ItemType.MultipleChoice)).SolutionInteractions);
+    }
+
+    [Fact]
+    public void GapConversionsKeepEveryPartTheyNeed()
+    {
+        T Unkeyed<T>(ItemType type) where T : Item
+        {
+            var item = (T)ItemFactory.CreateItem(type);
+            typeof(T).GetProperty("SolutionInteractions").SetValue(item, null);
+            return item;
+        }
+
+        Assert.Empty(((DropdownInTextQuestion)Service.ConvertItem(Unkeyed<FillGapsQuestion>(ItemType.FillGaps), ItemType.DropdownInText)).SolutionInteractions);
+        Assert.Empty(((DropdownInTextQuestion)Service.ConvertItem(Unkeyed<VerbConjugationQuestion>(ItemType.VerbConjugation), ItemType.DropdownInText)).SolutionInteractions);
+        Assert.Empty(((FillGapsQuestion)Service.ConvertItem(Unkeyed<DropdownInTextQuestion>(ItemType.DropdownInText), ItemType.FillGaps)).SolutionInteractions);
     }
 }

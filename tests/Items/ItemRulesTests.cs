@@ -44,6 +44,13 @@ public class ItemRulesTests
         var errors = onBackground.ValidateQuestion();
         Assert.Contains(errors, e => e.Reason == ValidationErrorReason.DropZonesOverlap);
         Assert.Contains(errors, e => e.Reason == ValidationErrorReason.NoCorrectAnswer && (string)e.Data == "2");
+
+        // Questions without a key yet report it instead of throwing.
+        var rows = new[] { new MatrixRow { Id = 0 } };
+        Assert.Contains(ValidationErrorReason.NoAnswerPerRow, new MatrixQuestion { OneAnswerPerRow = true, Rows = rows, SolutionInteractions = new MatrixInteraction[0] }.ValidateQuestion().Select(e => e.Reason));
+        Assert.Contains(ValidationErrorReason.NoTwoChoices, new MatrixQuestion { OneAnswerPerRow = false, Columns = null, SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));
+        Assert.Contains(ValidationErrorReason.NoAnswerPerRow, new ImageMatrixQuestion { Rows = new[] { new ImageMatrixRow { Id = 0, Choices = new Choice[0] } }, SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));
+        Assert.Contains(ValidationErrorReason.BalanceNoGapsWithValue, new BalanceQuestion { SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));
     }
 
     [Fact]
@@ -64,6 +71,7 @@ public class ItemRulesTests
         Assert.Equal(4, ((RectangleHotspot)hotspots[1]).Width);
         Assert.Equal(2, ((PolygonHotspot)hotspots[2]).Points[0].Y);
         Assert.ThrowsAny<System.ArgumentException>(() => JsonConvert.DeserializeObject<Hotspot>("{\"type\":\"circle\"}"));
+        Assert.Null(JsonConvert.DeserializeObject<Hotspot[]>("[null]")[0]);
 
         Assert.IsType<ChoiceInteraction>(Assert.Single(Interaction.Parse(ItemType.MultipleChoice, "[{\"ChoiceId\":1,\"Selected\":true}]")));
         Assert.Equal(7, ((DragInteraction)Interaction.Parse(ItemType.DragDropInText, "[{\"GapId\":1,\"DragId\":7}]")[0]).DragId);

@@ -40,5 +40,10 @@ public class OpenQuestionScoringTests
         // Both words of an and-keyword must stand within its range.
         Assert.Equal((3f, false), (Score("Water boils, in degrees Celsius, only at 100.").Score, Score("Water boils, in degrees Celsius, only at 100.").Correct));
         Assert.Equal(0f, Score("Not water.").Score);
+
+        // A negation is found at its own words, also for the first word of a bonus keyword.
+        var negated = (OpenQuestionEvaluation)Score("Not water, not degrees Celsius.");
+        Assert.Equal((0, 1), (negated.Evaluations[0].BestAlternative.NegationRange.From, negated.Evaluations[0].BestAlternative.NegationRange.To));
+        Assert.Equal(new[] { "degrees" }, negated.Evaluations[2].BestAlternative.NegatedWords);
     }
 }

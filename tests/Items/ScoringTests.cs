@@ -37,6 +37,12 @@ public class ScoringTests
         AssertFullAndPartial(question,
             new[] { new ChoiceInteraction { ChoiceId = 0, Selected = true }, new ChoiceInteraction { ChoiceId = 1, Selected = false } },
             new[] { new ChoiceInteraction { ChoiceId = 0, Selected = false }, new ChoiceInteraction { ChoiceId = 1, Selected = true } });
+
+        // Recalculated scoring keeps a penalty negative.
+        question.ScoringType = ScoringType.Recalculated;
+        question.OverriddenMinimumScore = null;
+        question.SolutionInteractions[3].Score = -1;
+        Assert.Equal(-1f, Score(question, new ChoiceInteraction { ChoiceId = 0, Selected = false }, new ChoiceInteraction { ChoiceId = 1, Selected = true }).Score);
     }
 
     [Fact]
@@ -57,6 +63,9 @@ public class ScoringTests
         AssertFullAndPartial(question,
             new[] { new ChoiceInteraction { ChoiceId = 0, Selected = true }, new ChoiceInteraction { ChoiceId = 1, Selected = true } },
             new[] { new ChoiceInteraction { ChoiceId = 0, Selected = true }, new ChoiceInteraction { ChoiceId = 2, Selected = true } });
+
+        question.Choices = new[] { new Choice { Id = 2 }, new Choice { Id = 3 } };
+        Assert.Equal(-1f, question.CalculatedMinimumScore);
     }
 
     [Fact]
@@ -96,6 +105,9 @@ public class ScoringTests
         AssertFullAndPartial(question,
             new[] { new GapInteraction { GapId = 1, Value = "cafe" }, new GapInteraction { GapId = 2, Value = "Paris" } },
             new[] { new GapInteraction { GapId = 1, Value = "cafe" }, new GapInteraction { GapId = 2, Value = "paris" } });
+
+        question.Gaps[1].Mask = new Mask { Value = "##" };
+        Assert.False(Score(question, new GapInteraction { GapId = 1, Value = "cafe" }, new GapInteraction { GapId = 2, Value = null }).Correct);
     }
 
     [Fact]
@@ -175,6 +187,8 @@ public class CustomScoringTests
         Assert.Equal(question.MaximumScore, full.Score);
         var half = ScoringTests.Score(question, Mark("dog"));
         Assert.Equal((1f, false), (half.Score, half.Correct));
+        var fromTheStart = ScoringTests.Score(question, new SelectErrorInteraction { Error = new Error { SegmentId = 1, StartPosition = 0, EndPosition = 6, Correction = "The cat" } });
+        Assert.Equal(0f, fromTheStart.Score);
     }
 
     [Fact]
@@ -189,6 +203,11 @@ public class CustomScoringTests
         Assert.Equal(question.MaximumScore, full.Score);
         var partial = ScoringTests.Score(question, Line("400", 100, State.Debit), Line("550", 90, State.Credit));
         Assert.Equal((1f, false), (partial.Score, partial.Correct));
+
+        question.NoExtraLinesAllowed = true;
+        var split = new[] { Line("400", 50, State.Debit), Line("400", 50, State.Debit), Line("550", 100, State.Credit) };
+        Assert.Equal((0f, false), (ScoringTests.Score(question, split).Score, ScoringTests.Score(question, split).Correct));
+        Assert.Equal(3, split.Length);
     }
 
     [Fact]
@@ -211,6 +230,10 @@ public class CustomScoringTests
         Assert.Equal(question.MaximumScore, full.Score);
         var wrong = ScoringTests.Score(question, new ClickOnBackgroundInteraction { HotspotId = 2, Position = new Point { X = 50, Y = 50 } });
         Assert.Equal((0f, false), (wrong.Score, wrong.Correct));
+
+        question.SolutionInteractions[1].Score = 2;
+        question.LimitClicks = false;
+        Assert.Equal(3f, question.CalculatedMaximumScore);
     }
 
     [Fact]
@@ -227,6 +250,13 @@ public class CustomScoringTests
         Assert.Equal(question.MaximumScore, full.Score);
         var wrong = ScoringTests.Score(question, Problem("3x"));
         Assert.Equal((0f, false), (wrong.Score, wrong.Correct));
+        var blank = ScoringTests.Score(question, new MathInteraction { ProblemId = 1 });
+        Assert.Equal((0f, false), (blank.Score, blank.Correct));
+
+        // A wrong answer to a question without initial interactions takes the minimum.
+        question.ScoringType = ScoringType.MinMax;
+        question.OverriddenMinimumScore = -1;
+        Assert.Equal(-1f, ScoringTests.Score(question, Problem("3x")).Score);
     }
 
     [Fact]

@@ -36,10 +36,10 @@ public class CommonAndAssignmentModelTests
         var http = new ServiceCollection().AddHttpClient().BuildServiceProvider().GetRequiredService<IHttpClientFactory>();
         var deserializer = new StringDeserializer(new Latex2MathMLConverter(http, address + "/formula/latex2mathml"), new MathML2Base64EncodedSvgConverter(http, address + "/formula/mathml2image"));
 
-        var html = deserializer.Execute("a $$x<1$$ b $$$$");
+        var html = deserializer.Execute("a $$ $$ b $$x<1$$ c $$$$");
 
         var image = "data:image/svg+xml;base64," + Convert.ToBase64String(Encoding.UTF8.GetBytes("<svg xmlns=\"http://www.w3.org/2000/svg\"><text y=\"16\">x&lt;1</text></svg>"));
-        Assert.Equal($"a <img data-latex=\"x<1\" data-mathml=\"«math xmlns=¨http://www.w3.org/1998/Math/MathML¨»«mtext»x&lt;1«/mtext»«/math»\" src=\"{image}\" role=\"math\" class=\"Wirisformula\"> b $$$$", html);
+        Assert.Equal($"a $$ $$ b <img data-latex=\"x<1\" data-mathml=\"«math xmlns=¨http://www.w3.org/1998/Math/MathML¨»«mtext»x&lt;1«/mtext»«/math»\" src=\"{image}\" role=\"math\" class=\"Wirisformula\"> c $$$$", html);
     }
 
     [Fact]
@@ -74,6 +74,8 @@ public class CommonAndAssignmentModelTests
         Assert.Equal("http://127.0.0.1/page", Assert.IsType<ExternalContentResource>(resources[0]).Url);
         Assert.IsType<Resource>(resources[1]);
         Assert.IsType<Resource>(resources[2]);
+        var noList = JsonConvert.SerializeObject(new AssignmentTemplateData { Resources = null }, new ResourceListConverter());
+        Assert.Null(JsonConvert.DeserializeObject<AssignmentTemplateData>(noList, new ResourceListConverter()).Resources);
     }
 
     [Fact]

@@ -26,7 +26,7 @@ public class ServiceCollection
 // host against it, with files of the test's own in the real data folder.
 public sealed class ServiceHarness : IAsyncDisposable
 {
-    public static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "dorroLia");
+    public static readonly string DataFolder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "dorroLia")).FullName;
 
     private readonly List<string> _files = new List<string>();
     private readonly string _prefix = "test-" + Guid.NewGuid().ToString("N")[..8] + "-";
@@ -65,8 +65,10 @@ public sealed class ServiceHarness : IAsyncDisposable
         var stopped = new TaskCompletionSource();
         host.Services.GetRequiredService<IHostApplicationLifetime>().ApplicationStopped.Register(() => stopped.TrySetResult());
         _container.Stop();
+        var stoppedOnReturn = stopped.Task.IsCompleted;
         await stopped.Task.WaitAsync(TimeSpan.FromSeconds(30));
         _container = null;
+        Assert.True(stoppedOnReturn, "the host has stopped when OnStop returns");
     }
 
     public string Track(string name)

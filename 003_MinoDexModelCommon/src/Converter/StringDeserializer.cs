@@ -154,7 +154,7 @@ public class StringDeserializer : IStringDeserializer
                 source = source.Insert(startIndex, image);
             }
 
-            startIndex = source.IndexOf("$$", startIndex + 1);
+            startIndex = source.IndexOf("$$", image != null ? startIndex + 1 : endIndex + 2);
         }
 
         return source;

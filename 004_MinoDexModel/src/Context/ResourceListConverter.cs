@@ -14,6 +14,11 @@ namespace MinoDex.Model.Context
     {
         public override List<Resource> ReadJson(JsonReader reader, Type objectType, List<Resource> existingValue, bool hasExistingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null)
+            {
+                return null;
+            }
+
             JArray array = JArray.Load(reader);
             var resources = new List<Resource>();
 

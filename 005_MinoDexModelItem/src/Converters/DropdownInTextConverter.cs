@@ -99,9 +99,8 @@ namespace MinoDex.Model.Item.Converters
             // Fill-gaps interactions already have the dropdown interaction type and are shared
             // with the source, not copied.
             convert.InitialInteractions = question.InitialInteractions;
+            question.SolutionInteractions ??= new GapInteraction[0];
             convert.SolutionInteractions = question.SolutionInteractions;
-            // If SolutionInteractions is null here, the filtering below throws, because this path
-            // does not replace null lists with empty arrays.
             convert.SolutionInteractions = KeepBestCorrectSolutionInteractionPerGap(convert.SolutionInteractions);
 
             return convert;
@@ -125,6 +124,7 @@ namespace MinoDex.Model.Item.Converters
             }).ToArray();
 
             convert.InitialInteractions = question.InitialInteractions;
+            question.SolutionInteractions ??= new GapInteraction[0];
             convert.SolutionInteractions = question.SolutionInteractions;
 
             convert.SolutionInteractions = KeepBestCorrectSolutionInteractionPerGap(convert.SolutionInteractions);

@@ -109,11 +109,11 @@ namespace MinoDex.Model.Item.Converters
                 IgnoreWhitespace = false
             }).ToArray();
             // These arrays are shared with the source rather than copied, so stripping the values
-            // below also changes the source interactions.
+            // below also changes the source interactions. Null arrays become empty ones.
+            question.InitialInteractions ??= new GapInteraction[] { };
+            question.SolutionInteractions ??= new GapInteraction[] { };
             item.InitialInteractions = question.InitialInteractions;
             item.SolutionInteractions = question.SolutionInteractions;
-            // Unlike the drag conversion, no empty array is put in when these are null, so a null
-            // array throws here.
             foreach (var interaction in question.InitialInteractions)
                 interaction.Value = StripPTags(interaction.Value);
             foreach (var interaction in question.SolutionInteractions)

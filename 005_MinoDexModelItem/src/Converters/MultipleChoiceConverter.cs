@@ -57,11 +57,12 @@ namespace MinoDex.Model.Item.Converters
             if (allowMultiple)
                 question.AutomaticGuessCorrection = false;
 
-            // Each solution entry keeps its Correct and Selected flags, and only a multiple
-            // response target gives correct entries a score of 1.
+            // Each solution entry keeps its Correct and Selected flags, and correct entries score 1;
+            // for a single answer target only the selected ones do.
+            question.SolutionInteractions ??= new ChoiceInteraction[0];
             foreach (var t in question.SolutionInteractions)
             {
-                t.Score = (t.Correct && allowMultiple) ? 1 : 0;
+                t.Score = (t.Correct && (allowMultiple || t.Selected)) ? 1 : 0;
             }
             
             return question;
@@ -97,8 +98,8 @@ namespace MinoDex.Model.Item.Converters
             );
 
             // Only the first matrix interaction is read; an empty set is substituted so the query
-            // below yields no solutions instead of failing on null.
-            if (question.SolutionInteractions == null || question.SolutionInteractions[0].ChoiceInteractions == null)
+            // below yields no solutions instead of failing on null or an empty array.
+            if (question.SolutionInteractions == null || question.SolutionInteractions.Length == 0 || question.SolutionInteractions[0].ChoiceInteractions == null)
                 question.SolutionInteractions = new MatrixInteraction[]
                 {
                     new MatrixInteraction

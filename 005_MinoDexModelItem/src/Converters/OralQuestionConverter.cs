@@ -8,8 +8,9 @@ namespace MinoDex.Model.Item.Converters
     {
         public OralQuestion ConvertToOralQuestion(Items.Item source)
         {
-            // Rubric score data is copied only from recording questions; other sources get none.
-            if (source.Type == ItemType.Recording)
+            // Rubric score data is copied only from recording and dictation questions; other sources
+            // get none.
+            if (source.Type == ItemType.Recording || source.Type == ItemType.AudioRecordPlayback)
             {
                 // If a source has type RecordingQuestion but is another class, the cast gives null
                 // and the next-but-one line throws.

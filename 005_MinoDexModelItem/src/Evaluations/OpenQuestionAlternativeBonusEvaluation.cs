@@ -36,15 +36,14 @@ namespace MinoDex.Model.Item.Evaluations
         }
 
         /// <summary>
-        /// The compound's own Negated flag is false from the base constructor unless set elsewhere;
-        /// the first word is reported before the second, never both.
+        /// The first word is reported before the second, never both.
         /// </summary>
         public override IList<string> NegatedWords
         {
             get
             {
                 IList<string> result = new List<string>();
-                if (Negated)
+                if (FirstEvaluation != null && FirstEvaluation.Negated)
                 {
                     result.Add(FirstEvaluation.Alternative);
                 }

@@ -53,8 +53,8 @@ namespace MinoDex.Model.Item.Interactions
 
                     // Mask placeholders #, _, * and @ become "_", then that whole string is cut
                     // out of the answer.
-                    string val1 = string.IsNullOrEmpty(gap1.Mask?.Value) ? Value : Value.Replace(Regex.Replace(gap1.Mask.Value, "[#_*@]", "_"), "");
-                    string val2 = string.IsNullOrEmpty(gap2.Mask?.Value) ? gapInteraction.Value : gapInteraction.Value.Replace(Regex.Replace(gap2.Mask.Value, "[#_*@]", "_"), "");
+                    string val1 = string.IsNullOrEmpty(gap1.Mask?.Value) ? Value : Value?.Replace(Regex.Replace(gap1.Mask.Value, "[#_*@]", "_"), "");
+                    string val2 = string.IsNullOrEmpty(gap2.Mask?.Value) ? gapInteraction.Value : gapInteraction.Value?.Replace(Regex.Replace(gap2.Mask.Value, "[#_*@]", "_"), "");
 
                     // Other gap kinds are compared as plain strings.
                     return StringUtil.HasCorrectSolution(val2, val1, gap1.IgnoreCase, gap1.IgnorePunctuation, gap1.IgnoreDiacritics, gap1.IgnoreWhitespace);

@@ -205,7 +205,7 @@ namespace MinoDex.Model.Item.Interactions
                     if (flag2)
                     {
                         // Returns the span just before the keyword.
-                        return new Range(i - k - array2.Length, i - k);
+                        return new Range(i - k - array2.Length + 1, i - k + 1);
                     }
                 }
             }

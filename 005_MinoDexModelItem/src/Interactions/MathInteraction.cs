@@ -87,15 +87,15 @@ namespace MinoDex.Model.Item.Interactions
         public InteractionEvaluation Evaluate(MathInteraction solution)
         {
             bool flag = true;
-            MathGapInteraction[] gapInteractions = GapInteractions;
+            MathGapInteraction[] gapInteractions = solution.GapInteractions;
             foreach (MathGapInteraction mathGapInteraction in gapInteractions)
             {
                 MathGapInteraction gap = GetGap(mathGapInteraction.GapId);
                 MathGapInteraction gap2 = solution.GetGap(mathGapInteraction.GapId);
-                // When solution has no gap with that id the ids differ and the gap is skipped, so
-                // a missing gap does not fail the answer.
+                // Each gap of the solution is checked, so a gap missing from the answer fails it.
                 if (gap2?.GapId != gap?.GapId)
                 {
+                    flag = false;
                     continue;
                 }
 

@@ -60,7 +60,7 @@ namespace MinoDex.Model.Item.Items
             }
             // A chart whose gaps are all zero has nothing to fill in, so it is reported as
             // incomplete.
-            if (!SolutionInteractions.Any(x => x.Amount != 0))
+            if (SolutionInteractions?.Any(x => x.Amount != 0) != true)
             {
                 validationErrors.Add(new ValidationError(ValidationErrorReason.BalanceNoGapsWithValue));
             }

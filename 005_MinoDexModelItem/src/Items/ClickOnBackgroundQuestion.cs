@@ -88,10 +88,12 @@ namespace MinoDex.Model.Item.Items
                     scores.Add(hotspotScores.Max());
                 }
 
-                // Only ClicksLimit clicks count, so the best hotspot scores are taken greedily;
-                // with limit 2 and scores 3, 1, 2 the maximum is 5. A limit of zero gives zero,
-                // and extra clicks beyond the hotspot count add zero.
-                for (int i = 0; i < ClicksLimit; i++)
+                // With LimitClicks only ClicksLimit clicks count, so the best hotspot scores are
+                // taken greedily; with limit 2 and scores 3, 1, 2 the maximum is 5. A limit of zero
+                // gives zero, and extra clicks beyond the hotspot count add zero. Without it every
+                // hotspot counts.
+                var clicks = LimitClicks ? ClicksLimit : scores.Count;
+                for (int i = 0; i < clicks; i++)
                 {
                     var maxScore = scores.Count > 0 ? scores.Max() : 0;
                     score += maxScore;

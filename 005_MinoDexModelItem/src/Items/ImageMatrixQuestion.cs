@@ -80,8 +80,8 @@ namespace MinoDex.Model.Item.Items
                 errors.Add(new ValidationError(ValidationErrorReason.NoTwoChoices, Type));
             }
             // Every row needs at least one choice that is both selected and correct. This line
-            // throws when Rows or SolutionInteractions is null or empty.
-            if (Rows.Any(row=> !SolutionInteractions[0].ChoiceInteractions.Any(x => x.RowId == row.Id && x.Selected && x.Correct)))
+            // throws when Rows is null.
+            if (Rows.Any(row=> SolutionInteractions?.FirstOrDefault()?.ChoiceInteractions?.Any(x => x.RowId == row.Id && x.Selected && x.Correct) != true))
             {
                 errors.Add(new ValidationError(ValidationErrorReason.NoAnswerPerRow, Type));
             }

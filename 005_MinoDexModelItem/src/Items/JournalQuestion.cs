@@ -128,8 +128,10 @@ namespace MinoDex.Model.Item.Items
         {
             //when an empty row is being evaluated, EvaluateInteraction(x, solutions, new List<JournalInteraction>()).Score is never the highest 
             answer.Interactions = answer.Interactions.ToList().RemoveEmpty().ToArray();
-            // Answer lines with the same code, PosNeg and InvoiceType are collapsed into one. This
-            // matches the merging applied to the solutions, so the two are compared line for line.
+            var submitted = answer.Interactions;
+            // Answer lines with the same code, PosNeg and InvoiceType are collapsed into one for
+            // base.Evaluate. This matches the merging applied to the solutions, so the two are
+            // compared line for line; the submitted lines are put back afterwards.
             answer.Interactions = answer.Interactions.ToList().MergeAccounts().ToArray();
 
             // SolutionInteractions is overwritten with the filtered and merged set. Later reads of
@@ -138,6 +140,7 @@ namespace MinoDex.Model.Item.Items
             SolutionInteractions = GetSolutionInteractionsForEvaluation(true).ToArray();
 
             Evaluation<JournalInteraction> evaluation = base.Evaluate(answer);
+            answer.Interactions = submitted;
 
             // The counts are taken after base.Evaluate. GetInteractionsForEvaluation orders lines
             // by calling EvaluateInteraction with a fresh usedSolutions list, so it does not

@@ -94,17 +94,16 @@ namespace MinoDex.Model.Item.Items
             // OneAnswerPerRow true -> every row must have a correct answer
             if (OneAnswerPerRow)
             {
-                // Rows, Columns and SolutionInteractions are dereferenced without null checks
-                // here, unlike the score properties; a choice must be both selected and correct to
-                // satisfy its row.
-                if (Rows.Any(row => !SolutionInteractions[0].ChoiceInteractions.Any(x => x.RowId == row.Id && x.Selected && x.Correct)))
+                // Missing rows, columns or solution interactions are reported, not thrown; a choice
+                // must be both selected and correct to satisfy its row.
+                if (Rows?.Any(row => SolutionInteractions?.FirstOrDefault()?.ChoiceInteractions?.Any(x => x.RowId == row.Id && x.Selected && x.Correct) != true) == true)
                 {
                     errors.Add(new ValidationError(ValidationErrorReason.NoAnswerPerRow, Type, null));
                 }
             }
 
             // OneAnswerPerRow false -> every column must have a correct answer
-            else if (Columns.Any(column => !SolutionInteractions[0].ChoiceInteractions.Any(x => x.ColumnId == column.Id && x.Selected && x.Correct)))
+            else if (Columns?.Any(column => SolutionInteractions?.FirstOrDefault()?.ChoiceInteractions?.Any(x => x.ColumnId == column.Id && x.Selected && x.Correct) != true) == true)
             {
                 errors.Add(new ValidationError(ValidationErrorReason.NoAnswerPerColumn, Type, null));
             }

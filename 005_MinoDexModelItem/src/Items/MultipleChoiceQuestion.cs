@@ -94,8 +94,8 @@ namespace MinoDex.Model.Item.Items
 
         private float GetMinimumScoreForChoice(int choiceId)
         {
-            // Lowest score among the selected and not-selected states of this choice.
-            return SolutionInteractions.Where(interaction => interaction.ChoiceId == choiceId).Min(interaction => interaction.Score);
+            // Lowest score among the selected and not-selected states of this choice; 0 without any.
+            return SolutionInteractions.Where(interaction => interaction.ChoiceId == choiceId).Select(interaction => interaction.Score).DefaultIfEmpty(0).Min();
         }
 
         public int GetIndexById(int choiceId)

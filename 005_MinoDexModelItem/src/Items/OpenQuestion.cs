@@ -120,7 +120,7 @@ namespace MinoDex.Model.Item.Items
             // placeholder before the tags are stripped, so words on either side do not run
             // together.
             var stripped = HtmlUtil.StripAndDecodeHTML(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(choices[0].Value,
-                                             @"(<br \/>(?!(<(\/)?([p]|[li]))))", "%whitespace%",
+                                             @"(<br \/>(?!(<(\/)?([p]|li))))", "%whitespace%",
                                              RegexOptions.IgnoreCase),
                                              @"<\/(span|div|li|p)><(span|div|li|p)",
                                              m => @"</" + m.Groups[1].Value + @">%whitespace%<" + m.Groups[2].Value,

@@ -288,13 +288,14 @@ namespace MinoDex.Model.Item.Items
 		public bool IsAnswered(TInteraction[] answerInteractions)
 		{
 			// With initial interactions set, the answer counts as answered only when it differs
-			// from them; otherwise only an uploaded asset makes it answered.
+			// from them; otherwise any interaction other than an asset, or an uploaded asset,
+			// makes it answered.
 			if (InitialInteractions != null && InitialInteractions.Length > 0 && answerInteractions != null)
 			{
 				return !Interaction.Equals(InitialInteractions, answerInteractions);
 			}
 
-			return HasUploadedAsset(answerInteractions) ? true : false;
+			return HasUploadedAsset(answerInteractions) || answerInteractions?.Any(x => !(x is AssetInteraction)) == true;
 		}
 
 		/// <summary>
@@ -345,14 +346,14 @@ namespace MinoDex.Model.Item.Items
 			float newscore = 0.0f;
 
 			// Positive scores are scaled against the calculated maximum, others against the
-			// calculated minimum, rounded to two decimals; e.g. 3 of a maximum of 4 with override
-			// 2 gives 1.5. A zero divisor gives 0.
+			// calculated minimum (to -1 without an overridden minimum), rounded to two decimals;
+			// e.g. 3 of a maximum of 4 with override 2 gives 1.5. A zero divisor gives 0.
 			if (score != 0.0f)
 			{
 				if (score > 0 && CalculatedMaximumScore != 0)
 					newscore = (float)Math.Round(score / CalculatedMaximumScore * (OverriddenMaximumScore ?? 1f) * 100.0f) / 100.0f;
 				else if (CalculatedMinimumScore != 0)
-					newscore = (float)Math.Round(score / this.CalculatedMinimumScore * (OverriddenMinimumScore ?? 1) * 100.0f) / 100.0f;
+					newscore = (float)Math.Round(score / this.CalculatedMinimumScore * (OverriddenMinimumScore ?? -1) * 100.0f) / 100.0f;
 			}
 
 			return newscore;

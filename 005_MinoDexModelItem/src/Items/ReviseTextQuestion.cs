@@ -279,15 +279,14 @@ namespace MinoDex.Model.Item.Items
 
         /// <summary>
         /// Separators are whitespace, comma, period and semicolon. They are trimmed first so
-        /// leading or trailing punctuation adds no empty words. An empty input still yields one
-        /// empty entry.
+        /// leading or trailing punctuation adds no empty words. An empty input yields no words.
         /// </summary>
         private string[] GetWords(string text)
         {
             text = Regex.Replace(text, @"^[\s,.;]+", "");
             text = Regex.Replace(text, @"[\s,.;]+$", "");
 
-            return Regex.Split(text, @"[\s,.;]+");
+            return text.Length == 0 ? new string[0] : Regex.Split(text, @"[\s,.;]+");
         }
 
         public override List<ValidationError> ValidateQuestion()

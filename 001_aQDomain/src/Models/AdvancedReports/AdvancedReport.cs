@@ -160,8 +160,8 @@ public class AdvancedReport : ChannelEntity
     /// </summary>
     public AdvancedReport Copy()
     {
-        // OriginalAdvancedReportId is taken from this report as it stands, so a copy of a copy
-        // keeps the same value.
+        // A copy points at this report's original, or at this report when it is an original, so a
+        // copy of a copy keeps the same value.
         var result = new AdvancedReport
         {
             Name = Name,
@@ -181,7 +181,7 @@ public class AdvancedReport : ChannelEntity
             TimingType = TimingType,
             TimingFrom = TimingFrom,
             TimingTo = TimingTo,
-            OriginalAdvancedReportId = OriginalAdvancedReportId
+            OriginalAdvancedReportId = OriginalAdvancedReportId ?? AdvancedReportId
         };
 
         // Order is copied for each entry, so the tabs of the copy keep the same sequence.

@@ -2,12 +2,12 @@ namespace aQ.Domain.Models.Management;
 public class ExportIt1000Configuration
 {
     /// <summary>
-    /// Port 22 is paired with FtpType.Ftp by default; set both together when changing either.
+    /// Port 21 is paired with FtpType.Ftp by default; set both together when changing either.
     /// </summary>
     public ExportIt1000Configuration()
     {
         Type = FtpType.Ftp;
-        Port = 22;
+        Port = 21;
         // Root folder is the default upload location.
         Location = "/";
     }

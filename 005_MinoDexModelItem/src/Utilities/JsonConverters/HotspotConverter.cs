@@ -15,6 +15,7 @@ namespace MinoDex.Model.Item.Utilities.JsonConverters
 
         public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
+            if (reader.TokenType == JsonToken.Null) return null;
             var item = JObject.Load(reader);
             if (item == null) return null;
 
