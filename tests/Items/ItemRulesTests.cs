@@ -46,8 +46,7 @@ public class ItemRulesTests
         Assert.Contains(errors, e => e.Reason == ValidationErrorReason.NoCorrectAnswer && (string)e.Data == "2");
 
         // Questions without a key yet report it instead of throwing.
-        var rows = new[] { new MatrixRow { Id = 0 } };
-        Assert.Contains(ValidationErrorReason.NoAnswerPerRow, new MatrixQuestion { OneAnswerPerRow = true, Rows = rows, SolutionInteractions = new MatrixInteraction[0] }.ValidateQuestion().Select(e => e.Reason));
+        Assert.Contains(ValidationErrorReason.NoAnswerPerRow, new MatrixQuestion { OneAnswerPerRow = true, Rows = new[] { new MatrixRow { Id = 0 } }, SolutionInteractions = new MatrixInteraction[0] }.ValidateQuestion().Select(e => e.Reason));
         Assert.Contains(ValidationErrorReason.NoTwoChoices, new MatrixQuestion { OneAnswerPerRow = false, Columns = null, SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));
         Assert.Contains(ValidationErrorReason.NoAnswerPerRow, new ImageMatrixQuestion { Rows = new[] { new ImageMatrixRow { Id = 0, Choices = new Choice[0] } }, SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));
         Assert.Contains(ValidationErrorReason.BalanceNoGapsWithValue, new BalanceQuestion { SolutionInteractions = null }.ValidateQuestion().Select(e => e.Reason));

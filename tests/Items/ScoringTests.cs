@@ -205,9 +205,9 @@ public class CustomScoringTests
         Assert.Equal((1f, false), (partial.Score, partial.Correct));
 
         question.NoExtraLinesAllowed = true;
-        var split = new[] { Line("400", 50, State.Debit), Line("400", 50, State.Debit), Line("550", 100, State.Credit) };
-        Assert.Equal((0f, false), (ScoringTests.Score(question, split).Score, ScoringTests.Score(question, split).Correct));
-        Assert.Equal(3, split.Length);
+        var split = new Answer<JournalInteraction> { Interactions = new[] { Line("400", 50, State.Debit), Line("400", 50, State.Debit), Line("550", 100, State.Credit) } };
+        var splitEvaluation = question.Evaluate(split);
+        Assert.Equal((0f, false, 3), (splitEvaluation.Score, splitEvaluation.Correct, split.Interactions.Length));
     }
 
     [Fact]
