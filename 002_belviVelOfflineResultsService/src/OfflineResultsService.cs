@@ -210,7 +210,7 @@ internal class OfflineResultsService : IHostedService
     /// </summary>
     private async Task<bool> IsSessionFinished(FileStream fileStream)
     {
-        var jsonSessionObject = await ExtractSessionDataFromAqpFile(fileStream);
+        var jsonSessionObject = await ExtractSessionDataFromAqrFile(fileStream);
         var parsedSessionObject = JObject.Parse(jsonSessionObject);
         var completionStatus = parsedSessionObject["session"]["completionStatus"].Value<string>();
         return completionStatus != CompletionStatus.None.ToString();
@@ -220,7 +220,7 @@ internal class OfflineResultsService : IHostedService
     /// Expected layout after gzip decompression: a 16-byte IV followed by AES-CBC ciphertext of
     /// UTF-8 JSON.
     /// </summary>
-    private async Task<string> ExtractSessionDataFromAqpFile(FileStream fileStream)
+    private async Task<string> ExtractSessionDataFromAqrFile(FileStream fileStream)
     {
         var resultJson = "";
         var iv = new byte[16];
