@@ -34,9 +34,9 @@ namespace MinoDex.Model.Common.Converter
             {
                 httpClient.DefaultRequestHeaders.Add("User-Agent", "Dalvator Education software (C#)");
                 var parameters = new Dictionary<string, string>
-            {
-                { "latex", latex },
-            };
+                {
+                    { "latex", latex },
+                };
 
                 var content = new FormUrlEncodedContent(parameters);
                 var httpResponseMessage = await httpClient.PostAsync(_latex2MathMLUrl, content);

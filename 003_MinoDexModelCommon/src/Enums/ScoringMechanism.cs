@@ -1,7 +1,7 @@
 namespace MinoDex.Model.Common.Enums
 {
     /// <summary>
-    /// Values are positional; the default is AutomaticPerItem (0), and None comes last (22).
+    /// Values are positional; the default is AutomaticPerItem (0), and None is 22.
     /// </summary>
     public enum ScoringMechanism
     {
