@@ -19,27 +19,21 @@ namespace MinoDex.Model.Context
                 return null;
             }
 
-            JArray array = JArray.Load(reader);
             var resources = new List<Resource>();
 
             // Only object entries are read; any other array element is skipped.
-            foreach (JObject obj in array.Children<JObject>())
+            foreach (JObject obj in JArray.Load(reader).Children<JObject>())
             {
-                JToken value;
-                Resource resource;
                 // The type name must match in full, ignoring case; other or absent "$type" values
                 // fall back to the base Resource.
-                if (obj.TryGetValue("$type", StringComparison.OrdinalIgnoreCase, out value) && string.Equals(value.Value<string>(), "MinoDex.Model.AssignmentTemplate.ExternalContentResource, MinoDex.Model", StringComparison.OrdinalIgnoreCase))
+                if (obj.TryGetValue("$type", StringComparison.OrdinalIgnoreCase, out JToken type) && string.Equals(type.Value<string>(), "MinoDex.Model.AssignmentTemplate.ExternalContentResource, MinoDex.Model", StringComparison.OrdinalIgnoreCase))
                 {
-                    ExternalContentResource webpageResource = obj.ToObject<ExternalContentResource>(serializer);
-                    resources.Add(webpageResource);
+                    resources.Add(obj.ToObject<ExternalContentResource>(serializer));
                 }
                 else
                 {
-                    resource = obj.ToObject<Resource>(serializer);
-                    resources.Add(resource);
+                    resources.Add(obj.ToObject<Resource>(serializer));
                 }
-
             }
             return resources;
         }
