@@ -31,10 +31,10 @@ namespace aQ.Domain.Models.Management
             var sha = new SHA512CryptoServiceProvider();
 
             // This is our encryption method
-            using var rm = Aes.Create();
+            using var aes = Aes.Create();
 
             // Aes.Create is not expected to return null; this check only guards against that case.
-            if (rm == null)
+            if (aes == null)
             {
                 throw new ArgumentException("Parameter must not be null.", "aes");
             }
@@ -48,10 +48,10 @@ namespace aQ.Domain.Models.Management
                 0, secretKey, 0, 24);
 
             // Set the secret key for the AES encryption service
-            rm.Key = secretKey;
+            aes.Key = secretKey;
 
             // Create an encryptor to perform the stream transform.
-            using var encryptor = rm.CreateEncryptor(rm.Key, rm.IV);
+            using var encryptor = aes.CreateEncryptor(aes.Key, aes.IV);
 
             // Create the streams used for encryption.
             using MemoryStream mStream = new();
@@ -68,12 +68,12 @@ namespace aQ.Domain.Models.Management
 
             // With the default CBC mode and PKCS7 padding, a 5-byte text gives 16 bytes of
             // ciphertext. Adding the 16-byte IV gives 32 bytes, which is 44 Base64 characters.
-            var completeMessage = new byte[rm.IV.Length + cipherText.Length];
+            var completeMessage = new byte[aes.IV.Length + cipherText.Length];
 
             // Aes.Create produces a fresh random IV, so the same text encrypts differently each
             // time. The IV is stored in front of the ciphertext so that Decrypt can recover it.
-            Array.ConstrainedCopy(rm.IV, 0, completeMessage, 0, rm.IV.Length);
-            Array.ConstrainedCopy(cipherText, 0, completeMessage, rm.IV.Length, cipherText.Length);
+            Array.ConstrainedCopy(aes.IV, 0, completeMessage, 0, aes.IV.Length);
+            Array.ConstrainedCopy(cipherText, 0, completeMessage, aes.IV.Length, cipherText.Length);
 
             return Convert.ToBase64String(completeMessage);
         }
@@ -103,18 +103,18 @@ namespace aQ.Domain.Models.Management
                 0, secretKey, 0, 24);
 
             // This is our decryption method
-            using var rm = Aes.Create();
-            if (rm == null)
+            using var aes = Aes.Create();
+            if (aes == null)
             {
                 throw new ArgumentException("Parameter must not be null.", "aes");
             }
 
             // Set the secret key for the AES decryption service
-            rm.Key = secretKey;
+            aes.Key = secretKey;
 
             // The IV length, 16 bytes for AES, is taken from a fresh instance and must match the
             // prefix written by Encrypt.
-            byte[] iv = new byte[rm.IV.Length];
+            byte[] iv = new byte[aes.IV.Length];
             // The ciphertext is everything after the IV prefix.
             var cipherText = new byte[decodedBytes.Length - iv.Length];
 
@@ -122,10 +122,10 @@ namespace aQ.Domain.Models.Management
             Array.ConstrainedCopy(completeMessage, iv.Length, cipherText, 0, cipherText.Length);
 
             // The IV read from the message replaces the random one that Aes.Create generated.
-            rm.IV = iv;
+            aes.IV = iv;
 
             // Create a decrytor to perform the stream transform.
-            using var decryptor = rm.CreateDecryptor(rm.Key, rm.IV);
+            using var decryptor = aes.CreateDecryptor(aes.Key, aes.IV);
 
             // Create the streams used for decryption.
             using MemoryStream msDecrypt = new ();
