@@ -118,7 +118,7 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         public bool Invalid(AccountChart accountChart)
         {
-            return Code != null && Code.Length > 0 && !accountChart.Accounts.Any((Account x) => x.Code == Code);
+            return Code != null && Code.Length > 0 && !accountChart.Accounts.Any(x => x.Code == Code);
         }
 
         /// <summary>

@@ -33,22 +33,21 @@ namespace MinoDex.Model.Item.Interactions
         {
             string[] words = StringUtil.SplitWithPunctuation(answer);
             string[] solutions = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
-            OpenQuestionKeywordEvaluation openQuestionKeywordEvaluation = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, new List<OpenQuestionAlternativeEvaluation>());
-            string[] array = solutions;
-            foreach (string keyword in array)
+            OpenQuestionKeywordEvaluation evaluation = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, new List<OpenQuestionAlternativeEvaluation>());
+            foreach (string keyword in solutions)
             {
-                UpdateForNonNegatedWordPresent(words, keyword, negations, openQuestionKeywordEvaluation);
+                UpdateForNonNegatedWordPresent(words, keyword, negations, evaluation);
             }
 
-            foreach (OpenQuestionAlternativeEvaluation alternativeEvaluation in openQuestionKeywordEvaluation.AlternativeEvaluations)
+            foreach (OpenQuestionAlternativeEvaluation alternativeEvaluation in evaluation.AlternativeEvaluations)
             {
                 if (!alternativeEvaluation.Negated)
                 {
-                    openQuestionKeywordEvaluation.UpdateAutomaticScore(Score, MaximumScore);
+                    evaluation.UpdateAutomaticScore(Score, MaximumScore);
                 }
             }
 
-            return openQuestionKeywordEvaluation;
+            return evaluation;
         }
 
         /// <summary>
@@ -57,42 +56,42 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         protected void UpdateForNonNegatedWordsPresentInRange(string[] words, string word1, string word2, int range, Negation[] negations, OpenQuestionAlternativeCompoundEvaluation evaluation)
         {
-            string[] array = StringUtil.SplitWithPunctuation(word1);
-            string[] array2 = StringUtil.SplitWithPunctuation(word2);
-            List<OpenQuestionAlternativeCompoundEvaluation> list = new List<OpenQuestionAlternativeCompoundEvaluation>();
+            string[] firstWords = StringUtil.SplitWithPunctuation(word1);
+            string[] secondWords = StringUtil.SplitWithPunctuation(word2);
+            List<OpenQuestionAlternativeCompoundEvaluation> candidates = new List<OpenQuestionAlternativeCompoundEvaluation>();
             for (int i = 0; i < words.Length; i++)
             {
-                Range range3;
-                if ((range3 = GetNegationIndexIfFullKeyword(words, i, array, negations)) != null)
+                Range firstNegation;
+                if ((firstNegation = GetNegationIndexIfFullKeyword(words, i, firstWords, negations)) != null)
                 {
-                    bool negated = range3.Length > 0;
-                    OpenQuestionAlternativeCompoundEvaluation openQuestionAlternativeCompoundEvaluation = evaluation.Clone();
-                    openQuestionAlternativeCompoundEvaluation.FirstEvaluation = new OpenQuestionAlternativeEvaluation(evaluation.KeywordEvaluation, word1, new Range(i, i + array.Length), negated, range3);
-                    list.Add(openQuestionAlternativeCompoundEvaluation);
+                    bool negated = firstNegation.Length > 0;
+                    OpenQuestionAlternativeCompoundEvaluation firstOnly = evaluation.Clone();
+                    firstOnly.FirstEvaluation = new OpenQuestionAlternativeEvaluation(evaluation.KeywordEvaluation, word1, new Range(i, i + firstWords.Length), negated, firstNegation);
+                    candidates.Add(firstOnly);
                     // Loops from -range-1 to range+1, so range 0 still checks the words right next
                     // to word1. The offset 0 is skipped.
                     for (int j = -range - 1; j <= range + 1; j++)
                     {
-                        Range range4;
-                        if (j != 0 && i + j >= 0 && i + j < words.Length && (range4 = GetNegationIndexIfFullKeyword(words, i + j, array2, negations)) != null)
+                        Range secondNegation;
+                        if (j != 0 && i + j >= 0 && i + j < words.Length && (secondNegation = GetNegationIndexIfFullKeyword(words, i + j, secondWords, negations)) != null)
                         {
-                            OpenQuestionAlternativeCompoundEvaluation openQuestionAlternativeCompoundEvaluation2 = evaluation.Clone();
-                            openQuestionAlternativeCompoundEvaluation2.FirstEvaluation = openQuestionAlternativeCompoundEvaluation.FirstEvaluation;
-                            openQuestionAlternativeCompoundEvaluation2.SecondEvaluation = new OpenQuestionAlternativeEvaluation(evaluation.KeywordEvaluation, word2, new Range(i + j, i + j + array2.Length), range4.Length > 0, range4);
-                            list.Add(openQuestionAlternativeCompoundEvaluation2);
+                            OpenQuestionAlternativeCompoundEvaluation pair = evaluation.Clone();
+                            pair.FirstEvaluation = firstOnly.FirstEvaluation;
+                            pair.SecondEvaluation = new OpenQuestionAlternativeEvaluation(evaluation.KeywordEvaluation, word2, new Range(i + j, i + j + secondWords.Length), secondNegation.Length > 0, secondNegation);
+                            candidates.Add(pair);
                         }
                     }
                 }
             }
 
-            foreach (OpenQuestionAlternativeCompoundEvaluation openQuestionAlternativeCompoundEvaluation3 in list)
+            foreach (OpenQuestionAlternativeCompoundEvaluation candidate in candidates)
             {
                 // The replacement needs a strictly lower penalty, so among equal penalties the
                 // earlier candidate found is kept.
-                if (evaluation.Penalty > openQuestionAlternativeCompoundEvaluation3.Penalty)
+                if (evaluation.Penalty > candidate.Penalty)
                 {
-                    evaluation.FirstEvaluation = openQuestionAlternativeCompoundEvaluation3.FirstEvaluation;
-                    evaluation.SecondEvaluation = openQuestionAlternativeCompoundEvaluation3.SecondEvaluation;
+                    evaluation.FirstEvaluation = candidate.FirstEvaluation;
+                    evaluation.SecondEvaluation = candidate.SecondEvaluation;
                 }
             }
         }
@@ -103,26 +102,26 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         protected void UpdateForNonNegatedWordPresent(string[] words, string keyword, Negation[] negations, OpenQuestionKeywordEvaluation evaluation)
         {
-            string[] words2 = StringUtil.SplitWithPunctuation(keyword);
-            OpenQuestionAlternativeEvaluation openQuestionAlternativeEvaluation = null;
-            for (int i = 0; i < words.Count(); i++)
+            string[] keywordWords = StringUtil.SplitWithPunctuation(keyword);
+            OpenQuestionAlternativeEvaluation best = null;
+            for (int i = 0; i < words.Length; i++)
             {
-                Range range;
-                if ((range = GetNegationIndexIfFullKeyword(words, i, words2, negations)) != null)
+                Range negation;
+                if ((negation = GetNegationIndexIfFullKeyword(words, i, keywordWords, negations)) != null)
                 {
-                    OpenQuestionAlternativeEvaluation openQuestionAlternativeEvaluation2 = new OpenQuestionAlternativeEvaluation(evaluation, keyword, new Range(i, i + words2.Length), range.Length > 0, range);
-                    if (openQuestionAlternativeEvaluation == null || openQuestionAlternativeEvaluation2.Penalty < openQuestionAlternativeEvaluation.Penalty)
+                    OpenQuestionAlternativeEvaluation occurrence = new OpenQuestionAlternativeEvaluation(evaluation, keyword, new Range(i, i + keywordWords.Length), negation.Length > 0, negation);
+                    if (best == null || occurrence.Penalty < best.Penalty)
                     {
-                        openQuestionAlternativeEvaluation = openQuestionAlternativeEvaluation2;
+                        best = occurrence;
                     }
 
-                    evaluation.AlternativeEvaluations.Add(new OpenQuestionAlternativeEvaluation(evaluation, keyword, new Range(i, i + words2.Length), range.Length > 0, range));
+                    evaluation.AlternativeEvaluations.Add(new OpenQuestionAlternativeEvaluation(evaluation, keyword, new Range(i, i + keywordWords.Length), negation.Length > 0, negation));
                 }
             }
 
-            if (openQuestionAlternativeEvaluation != null)
+            if (best != null)
             {
-                evaluation.AlternativeEvaluations.Add(openQuestionAlternativeEvaluation);
+                evaluation.AlternativeEvaluations.Add(best);
             }
         }
 
@@ -132,8 +131,8 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         private Range GetNegationIndexIfFullKeyword(string[] words, int i, string[] keywordWords, Negation[] negations)
         {
-            Range range = new Range(0, 0);
-            int num = int.MaxValue;
+            Range closestNegation = new Range(0, 0);
+            int closestDistance = int.MaxValue;
             for (int j = 0; j < keywordWords.Length; j++)
             {
                 if (i + j >= words.Length || keywordWords[j].ToLower() != words[i + j].ToLower())
@@ -144,14 +143,14 @@ namespace MinoDex.Model.Item.Interactions
                 Range negationIndex = GetNegationIndex(words, i + j, keywordWords, j, negations);
                 // A later negation replaces the earlier one only when it is strictly closer,
                 // measured from the start or end of the negation.
-                if (negationIndex.Length > 0 && (Math.Abs(i + j - negationIndex.From) < num || Math.Abs(i - negationIndex.To) < num))
+                if (negationIndex.Length > 0 && (Math.Abs(i + j - negationIndex.From) < closestDistance || Math.Abs(i - negationIndex.To) < closestDistance))
                 {
-                    range = negationIndex;
-                    num = Math.Min(Math.Abs(i + j - negationIndex.From), Math.Abs(i - negationIndex.To));
+                    closestNegation = negationIndex;
+                    closestDistance = Math.Min(Math.Abs(i + j - negationIndex.From), Math.Abs(i - negationIndex.To));
                 }
             }
 
-            return range;
+            return closestNegation;
         }
 
         /// <summary>
@@ -161,28 +160,27 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         private Range GetNegationIndex(string[] words, int i, string[] keywordWords, int j, Negation[] negations)
         {
-            Negation[] array = negations;
-            foreach (Negation negation in array)
+            foreach (Negation negation in negations)
             {
-                string[] array2 = StringUtil.SplitWithPunctuation(negation.Value);
+                string[] negationWords = StringUtil.SplitWithPunctuation(negation.Value);
                 // The first negation in array order that matches wins, and the check after the
                 // word comes before the check before it.
                 for (int k = 1; k <= negation.Range + 1; k++)
                 {
                     if (i + k < words.Length)
                     {
-                        bool flag = true;
-                        for (int l = 0; l < array2.Length; l++)
+                        bool matchesAfter = true;
+                        for (int l = 0; l < negationWords.Length; l++)
                         {
-                            if (i + k + l >= words.Length || words[i + k + l].ToLower() != array2[l].ToLower() || (j + k + l >= 0 && j + k + l < keywordWords.Length && keywordWords[j + k + l].ToLower() == array2[l].ToLower()))
+                            if (i + k + l >= words.Length || words[i + k + l].ToLower() != negationWords[l].ToLower() || (j + k + l >= 0 && j + k + l < keywordWords.Length && keywordWords[j + k + l].ToLower() == negationWords[l].ToLower()))
                             {
-                                flag = false;
+                                matchesAfter = false;
                             }
                         }
 
-                        if (flag)
+                        if (matchesAfter)
                         {
-                            return new Range(i + k, i + k + array2.Length);
+                            return new Range(i + k, i + k + negationWords.Length);
                         }
                     }
 
@@ -191,21 +189,21 @@ namespace MinoDex.Model.Item.Interactions
                         continue;
                     }
 
-                    bool flag2 = true;
-                    for (int m = 0; m < array2.Length; m++)
+                    bool matchesBefore = true;
+                    for (int m = 0; m < negationWords.Length; m++)
                     {
-                        int num = i - k - (array2.Length - 1) + m;
-                        int num2 = j - k - (array2.Length - 1) + m;
-                        if (num < 0 || words[num].ToLower() != array2[m].ToLower() || (num2 >= 0 && num2 < keywordWords.Length && keywordWords[num2].ToLower() == array2[m].ToLower()))
+                        int wordIndex = i - k - (negationWords.Length - 1) + m;
+                        int keywordIndex = j - k - (negationWords.Length - 1) + m;
+                        if (wordIndex < 0 || words[wordIndex].ToLower() != negationWords[m].ToLower() || (keywordIndex >= 0 && keywordIndex < keywordWords.Length && keywordWords[keywordIndex].ToLower() == negationWords[m].ToLower()))
                         {
-                            flag2 = false;
+                            matchesBefore = false;
                         }
                     }
 
-                    if (flag2)
+                    if (matchesBefore)
                     {
                         // Returns the span just before the keyword.
-                        return new Range(i - k - array2.Length + 1, i - k + 1);
+                        return new Range(i - k - negationWords.Length + 1, i - k + 1);
                     }
                 }
             }
@@ -219,7 +217,7 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         public virtual string[] GetSolutionString()
         {
-            return new string[2]
+            return new string[]
             {
                 string.Join(" / ", SentenceAnalyzerUtil.GenerateSolutions(Value)),
                 null

@@ -19,25 +19,22 @@ namespace MinoDex.Model.Item.Interactions
         public override OpenQuestionKeywordEvaluation Evaluate(string answer, Negation[] negations)
         {
             string[] words = StringUtil.SplitWithPunctuation(answer);
-            string[] array = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
+            string[] valueVariants = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
             // Other is not normalised, unlike Value.
-            string[] array2 = SentenceAnalyzerUtil.GenerateSolutions(Other);
-            List<OpenQuestionAlternativeEvaluation> list = new List<OpenQuestionAlternativeEvaluation>();
-            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, list);
-            string[] array3 = array;
-            foreach (string word in array3)
+            string[] otherVariants = SentenceAnalyzerUtil.GenerateSolutions(Other);
+            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, new List<OpenQuestionAlternativeEvaluation>());
+            foreach (string word in valueVariants)
             {
-                OpenQuestionAlternativeAndEvaluation openQuestionAlternativeAndEvaluation = new OpenQuestionAlternativeAndEvaluation(result, word);
-                string[] array4 = array2;
-                foreach (string word2 in array4)
+                OpenQuestionAlternativeAndEvaluation alternative = new OpenQuestionAlternativeAndEvaluation(result, word);
+                foreach (string word2 in otherVariants)
                 {
-                    UpdateForNonNegatedWordsPresentInRange(words, word, word2, Range, negations, openQuestionAlternativeAndEvaluation);
+                    UpdateForNonNegatedWordsPresentInRange(words, word, word2, Range, negations, alternative);
                 }
 
                 // Only variants of Value that matched somewhere become alternatives.
-                if (openQuestionAlternativeAndEvaluation.FirstEvaluation != null || openQuestionAlternativeAndEvaluation.SecondEvaluation != null)
+                if (alternative.FirstEvaluation != null || alternative.SecondEvaluation != null)
                 {
-                    result.AlternativeEvaluations.Add(openQuestionAlternativeAndEvaluation);
+                    result.AlternativeEvaluations.Add(alternative);
                 }
             }
 
@@ -56,7 +53,7 @@ namespace MinoDex.Model.Item.Interactions
 
         public override string[] GetSolutionString()
         {
-            return new string[2]
+            return new string[]
             {
                 string.Join(" / ", SentenceAnalyzerUtil.GenerateSolutions(Value)),
                 string.Join(" / ", SentenceAnalyzerUtil.GenerateSolutions(Other))

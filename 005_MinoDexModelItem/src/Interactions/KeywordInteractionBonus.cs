@@ -25,23 +25,20 @@ namespace MinoDex.Model.Item.Interactions
         public override OpenQuestionKeywordEvaluation Evaluate(string answer, Negation[] negations)
         {
             string[] words = StringUtil.SplitWithPunctuation(answer);
-            string[] array = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
-            string[] array2 = SentenceAnalyzerUtil.GenerateSolutions(Other);
-            List<OpenQuestionAlternativeEvaluation> list = new List<OpenQuestionAlternativeEvaluation>();
-            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, list);
-            string[] array3 = array;
-            foreach (string word in array3)
+            string[] valueVariants = SentenceAnalyzerUtil.GenerateSolutions(StringUtil.Normalize(Value));
+            string[] otherVariants = SentenceAnalyzerUtil.GenerateSolutions(Other);
+            OpenQuestionKeywordEvaluation result = new OpenQuestionKeywordEvaluation(0f, MaximumScore, Correct, answered: true, this, new List<OpenQuestionAlternativeEvaluation>());
+            foreach (string word in valueVariants)
             {
-                OpenQuestionAlternativeBonusEvaluation openQuestionAlternativeBonusEvaluation = new OpenQuestionAlternativeBonusEvaluation(result, word);
-                string[] array4 = array2;
-                foreach (string word2 in array4)
+                OpenQuestionAlternativeBonusEvaluation alternative = new OpenQuestionAlternativeBonusEvaluation(result, word);
+                foreach (string word2 in otherVariants)
                 {
-                    UpdateForNonNegatedWordsPresentInRange(words, word, word2, Range, negations, openQuestionAlternativeBonusEvaluation);
+                    UpdateForNonNegatedWordsPresentInRange(words, word, word2, Range, negations, alternative);
                 }
 
-                if (openQuestionAlternativeBonusEvaluation.FirstEvaluation != null || openQuestionAlternativeBonusEvaluation.SecondEvaluation != null)
+                if (alternative.FirstEvaluation != null || alternative.SecondEvaluation != null)
                 {
-                    result.AlternativeEvaluations.Add(openQuestionAlternativeBonusEvaluation);
+                    result.AlternativeEvaluations.Add(alternative);
                 }
             }
 
@@ -49,19 +46,19 @@ namespace MinoDex.Model.Item.Interactions
             {
                 // The best alternative here is always a compound evaluation. A negated first
                 // keyword gives 0 even when the second keyword is present.
-                OpenQuestionAlternativeCompoundEvaluation openQuestionAlternativeCompoundEvaluation = result.BestAlternative as OpenQuestionAlternativeCompoundEvaluation;
-                float num = 0f;
-                if (!openQuestionAlternativeCompoundEvaluation.FirstEvaluation.Negated)
+                OpenQuestionAlternativeCompoundEvaluation best = result.BestAlternative as OpenQuestionAlternativeCompoundEvaluation;
+                float score = 0f;
+                if (!best.FirstEvaluation.Negated)
                 {
-                    num = Score;
+                    score = Score;
                 }
 
-                if (!openQuestionAlternativeCompoundEvaluation.FirstEvaluation.Negated && openQuestionAlternativeCompoundEvaluation.SecondEvaluation != null && !openQuestionAlternativeCompoundEvaluation.SecondEvaluation.Negated)
+                if (!best.FirstEvaluation.Negated && best.SecondEvaluation != null && !best.SecondEvaluation.Negated)
                 {
-                    num = Score + BonusScore;
+                    score = Score + BonusScore;
                 }
 
-                result.UpdateAutomaticScore(num, MaximumScore);
+                result.UpdateAutomaticScore(score, MaximumScore);
             }
             else
             {

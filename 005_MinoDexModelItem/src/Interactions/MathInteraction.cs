@@ -35,7 +35,7 @@ namespace MinoDex.Model.Item.Interactions
 
         public MathGapInteraction GetGap(int gapId)
         {
-            return GapInteractions?.FirstOrDefault((MathGapInteraction i) => i.GapId == gapId);
+            return GapInteractions?.FirstOrDefault(i => i.GapId == gapId);
         }
 
         /// <summary>
@@ -44,14 +44,14 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         public void AddGap(MathGapInteraction gap)
         {
-            MathGapInteraction[] other = new MathGapInteraction[1] { gap };
+            MathGapInteraction[] added = new MathGapInteraction[] { gap };
             if (GapInteractions == null)
             {
-                GapInteractions = other;
+                GapInteractions = added;
             }
             else
             {
-                GapInteractions = GapInteractions.Concat(other).ToArray();
+                GapInteractions = GapInteractions.Concat(added).ToArray();
             }
         }
 
@@ -66,17 +66,16 @@ namespace MinoDex.Model.Item.Interactions
                 return 0.0;
             }
 
-            double num = 0.0;
-            MathGapInteraction[] gapInteractions = GapInteractions;
-            foreach (MathGapInteraction mathGapInteraction in gapInteractions)
+            double matches = 0.0;
+            foreach (MathGapInteraction gap in GapInteractions)
             {
-                if (answer.GetGap(mathGapInteraction.GapId)?.Equals(GetGap(mathGapInteraction.GapId)) == true)
+                if (answer.GetGap(gap.GapId)?.Equals(GetGap(gap.GapId)) == true)
                 {
-                    num += 1.0;
+                    matches += 1.0;
                 }
             }
 
-            return num / (double)GapInteractions.Count();
+            return matches / GapInteractions.Length;
         }
 
         /// <summary>
@@ -86,30 +85,29 @@ namespace MinoDex.Model.Item.Interactions
         /// </summary>
         public InteractionEvaluation Evaluate(MathInteraction solution)
         {
-            bool flag = true;
-            MathGapInteraction[] gapInteractions = solution.GapInteractions;
-            foreach (MathGapInteraction mathGapInteraction in gapInteractions)
+            bool matches = true;
+            foreach (MathGapInteraction solutionGapInteraction in solution.GapInteractions)
             {
-                MathGapInteraction gap = GetGap(mathGapInteraction.GapId);
-                MathGapInteraction gap2 = solution.GetGap(mathGapInteraction.GapId);
+                MathGapInteraction answerGap = GetGap(solutionGapInteraction.GapId);
+                MathGapInteraction solutionGap = solution.GetGap(solutionGapInteraction.GapId);
                 // Each gap of the solution is checked, so a gap missing from the answer fails it.
-                if (gap2?.GapId != gap?.GapId)
+                if (solutionGap?.GapId != answerGap?.GapId)
                 {
-                    flag = false;
+                    matches = false;
                     continue;
                 }
 
-                string text = Regex.Replace(Regex.Replace(gap2.LateX, "\\s", ""), "\\\\cdot", "");
-                string text2 = Regex.Replace(Regex.Replace(gap.LateX, "\\s", ""), "\\\\cdot", "");
-                if (!(text == text2 || "{" + text + "}" == text2) && !(text == "{" + text2 + "}"))
+                string solutionLatex = Regex.Replace(Regex.Replace(solutionGap.LateX, "\\s", ""), "\\\\cdot", "");
+                string answerLatex = Regex.Replace(Regex.Replace(answerGap.LateX, "\\s", ""), "\\\\cdot", "");
+                if (!(solutionLatex == answerLatex || "{" + solutionLatex + "}" == answerLatex) && !(solutionLatex == "{" + answerLatex + "}"))
                 {
-                    flag = false;
+                    matches = false;
                 }
             }
 
-            Score = (flag ? solution.Score : 0f);
-            Correct = (solution.Correct && flag);
-            Feedback = (flag ? solution.Feedback : "");
+            Score = matches ? solution.Score : 0f;
+            Correct = solution.Correct && matches;
+            Feedback = matches ? solution.Feedback : "";
             return new InteractionEvaluation(Score, Correct, solution);
         }
     }

@@ -305,7 +305,7 @@ namespace MinoDex.Model.Item.Items
                         // scaled to the gap count. For example, a score of 3 with two gaps shown
                         // and a correct score of 1 gives (int)(3/4*2*1) = 1, because the cast
                         // truncates.
-                        score = (int)(score / (double)4 * GetNrOfGapsShown() * DefaultInteractionCorrectScore);
+                        score = (int)(score / (double)MAX_SCORE_PENALTY * GetNrOfGapsShown() * DefaultInteractionCorrectScore);
                     }
 
                     JournalInteractionEvaluation evaluation = new JournalInteractionEvaluation(score, correct, solution, errors, interaction.Code != solution.Code);

@@ -109,8 +109,8 @@ namespace MinoDex.Model.Item.Items
 
         public override Evaluation<TextInteraction> Evaluate(IAnswer<TextInteraction> answer)
         {
-            var choices = answer.Interactions;
-            var answered = IsAnswered(choices);
+            var interactions = answer.Interactions;
+            var answered = IsAnswered(interactions);
 
             var score = 0f;
             var allCorrect = true;
@@ -119,7 +119,7 @@ namespace MinoDex.Model.Item.Items
             // Line breaks and boundaries between block elements and list items are marked with a
             // placeholder before the tags are stripped, so words on either side do not run
             // together.
-            var stripped = HtmlUtil.StripAndDecodeHTML(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(choices[0].Value,
+            var stripped = HtmlUtil.StripAndDecodeHTML(Regex.Replace(Regex.Replace(Regex.Replace(Regex.Replace(interactions[0].Value,
                                              @"(<br \/>(?!(<(\/)?([p]|li))))", "%whitespace%",
                                              RegexOptions.IgnoreCase),
                                              @"<\/(span|div|li|p)><(span|div|li|p)",
@@ -159,7 +159,7 @@ namespace MinoDex.Model.Item.Items
             // after the update.
             if (ScoringType == ScoringType.MinMax && OverriddenMaximumScore != null && OverriddenMaximumScore > 0) score = 0;
 
-            return new OpenQuestionEvaluation(score, allCorrect, answered, sumMax, results) { Interactions = choices };
+            return new OpenQuestionEvaluation(score, allCorrect, answered, sumMax, results) { Interactions = interactions };
         }
 
         private bool ValidateKeyword(KeywordInteraction keyword)

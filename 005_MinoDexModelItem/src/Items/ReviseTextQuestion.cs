@@ -134,7 +134,7 @@ namespace MinoDex.Model.Item.Items
                         answerEnd = GetWords(modelText.Substring(0, Math.Min((answerInteraction.Error.EndPosition + 1), modelText.Length))).Length - 1;
                     }
 
-                    bool multipleFound = false;
+                    bool matched = false;
                     foreach (ErrorSelection errorSelection in errorSelections)
                     {
                         if (errorSelection.IsAnswerInteraction == false && errorSelection.Error.SegmentId == answerInteraction.Error.SegmentId)
@@ -193,14 +193,14 @@ namespace MinoDex.Model.Item.Items
                                 // interaction from claiming the same error.
                                 errorSelection.IsAnswerInteraction = true;
 
-                                multipleFound = true;
+                                matched = true;
 
                                 break;
                             }
                         }
                     }
 
-                    if (!multipleFound)
+                    if (!matched)
                     {
                         answerInteraction.Correct = false;
                         answerInteraction.Score = 0;
@@ -220,7 +220,7 @@ namespace MinoDex.Model.Item.Items
                 {
                     // The incorrect interaction seeds each error's score, so an unanswered error
                     // contributes its penalty to the total.
-                    SelectErrorInteraction error_interaction = SolutionInteractions.FirstOrDefault(x => x.ErrorId == error.Id && !x.Correct);
+                    SelectErrorInteraction errorInteraction = SolutionInteractions.FirstOrDefault(x => x.ErrorId == error.Id && !x.Correct);
                     SegmentType solSegment = Segments.FirstOrDefault(x => x.Id == error.SegmentId);
 
                     if (solSegment != null)
@@ -239,7 +239,7 @@ namespace MinoDex.Model.Item.Items
                             endIdx = GetWords(solutionText.Substring(0, Math.Min(error.EndPosition + 1, solutionText.Length))).Length - 1;
                         }
 
-                        errorSelections.Add(new ErrorSelection(error, startIdx, endIdx, error_interaction, false));
+                        errorSelections.Add(new ErrorSelection(error, startIdx, endIdx, errorInteraction, false));
                     }
                 }
             }
@@ -344,15 +344,15 @@ namespace MinoDex.Model.Item.Items
             {
                 errors = errors.OrderBy(a => a.StartPosition).ToList();
 
-                string documenText = DecodeHtmlWithLineBreaks(text);
-                int documentWordCount = GetWords(documenText).Length;
+                string documentText = DecodeHtmlWithLineBreaks(text);
+                int documentWordCount = GetWords(documentText).Length;
 
                 List<Tuple<Error, int, int>> indexOfWords = new List<Tuple<Error, int, int>>();
 
                 foreach (Error error in errors)
                 {
-                    int startWordsIdx = GetWords(documenText.Substring(0, error.StartPosition)).Length;
-                    int endWordsIdx = GetWords(documenText.Substring(error.EndPosition)).Length;
+                    int startWordsIdx = GetWords(documentText.Substring(0, error.StartPosition)).Length;
+                    int endWordsIdx = GetWords(documentText.Substring(error.EndPosition)).Length;
 
                     // Stored as 1-based start and end word positions. The end position comes from
                     // counting the words after the end offset.

@@ -26,10 +26,7 @@ namespace MinoDex.Model.Item.Items
         {
             get
             {
-                return Reactions.Sum((Reaction reaction) =>
-                {
-                    return GetMinimumScoreForReaction(reaction);
-                });
+                return Reactions.Sum(GetMinimumScoreForReaction);
             }
         }
 
@@ -40,13 +37,7 @@ namespace MinoDex.Model.Item.Items
         {
             get
             {
-                return this.SolutionInteractions.Where((ButtonInteraction interaction) =>
-                {
-                    return interaction.Correct;
-                }).Sum((ButtonInteraction interaction) =>
-                {
-                    return interaction.Score;
-                });
+                return SolutionInteractions.Where(interaction => interaction.Correct).Sum(interaction => interaction.Score);
             }
         }
 
@@ -55,10 +46,7 @@ namespace MinoDex.Model.Item.Items
             float score = 0;
             foreach (var button in reaction.Buttons)
             {
-                var interaction = this.SolutionInteractions.FirstOrDefault((ButtonInteraction solInteraction) =>
-                {
-                    return solInteraction.ButtonId == button.Id;
-                });
+                var interaction = SolutionInteractions.FirstOrDefault(solInteraction => solInteraction.ButtonId == button.Id);
 
                 if (interaction != null)
                 {

@@ -9,7 +9,7 @@ namespace MinoDex.Model.Item.Utilities
     {
         public static List<JournalInteraction> RemoveEmpty(this List<JournalInteraction> interactions)
         {
-            return interactions.Where((JournalInteraction i) => { return !i.IsEmpty(); }).ToList();
+            return interactions.Where(i => !i.IsEmpty()).ToList();
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace MinoDex.Model.Item.Utilities
 
         public static List<JournalInteraction> RemoveInvalid(this List<JournalInteraction> interactions, AccountChart accountChart)
         {
-            return interactions.Where((JournalInteraction i) => { return !i.Invalid(accountChart); }).ToList();
+            return interactions.Where(i => !i.Invalid(accountChart)).ToList();
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace MinoDex.Model.Item.Utilities
         /// </summary>
         public static List<JournalInteraction> RemoveZeroAmounts(this List<JournalInteraction> interactions)
         {
-            return interactions.Where((JournalInteraction i) => { return i.Amount != 0; }).ToList();
+            return interactions.Where(i => i.Amount != 0).ToList();
         }
     }
 }
