@@ -75,8 +75,9 @@ namespace MinoDex.Model.Item.Converters
                 List<TGapInteraction> initialInteractions = new List<TGapInteraction>();
                 int gapIndex = 0;
                 // Gap ids and interaction ids count separately: each gap gets one wrong-answer
-                // interaction plus one per accepted alternative, so guid runs ahead of gapIndex.
-                int guid = 0;
+                // interaction plus one per accepted alternative, so interactionId runs ahead of
+                // gapIndex.
+                int interactionId = 0;
 
                 // With an empty model answer there is no surrounding text; the gaps simply follow
                 // each other in keyword order.
@@ -107,13 +108,13 @@ namespace MinoDex.Model.Item.Converters
                     // question's default wrong score, so any unmatched answer still has a score.
                     solutionInteractions.Add(new TGapInteraction
                     {
-                        Id = guid,
+                        Id = interactionId,
                         Correct = false,
                         GapId = gapIndex,
                         Score = question.DefaultInteractionWrongScore,
                         Value = ""
                     });
-                    ++guid;
+                    ++interactionId;
                     // Fill-gap targets accept every expanded alternative; other targets get only
                     // the first alternative as the single correct option.
                     if (typeof(TInlineGapsQuestion) == typeof(FillGapsQuestion))
@@ -122,13 +123,13 @@ namespace MinoDex.Model.Item.Converters
                         {
                             solutionInteractions.Add(new TGapInteraction
                             {
-                                Id = guid,
+                                Id = interactionId,
                                 Correct = keywordInteraction.Correct,
                                 GapId = gapIndex,
                                 Score = keywordInteraction.Score,
                                 Value = keywordInteraction.Value
                             });
-                            ++guid;
+                            ++interactionId;
                         }
                     }
                     else
@@ -137,13 +138,13 @@ namespace MinoDex.Model.Item.Converters
                         var firstCorrectAlternative = CreateAllAlternativesOfKeyword(sk).First();
                         solutionInteractions.Add(new TGapInteraction
                         {
-                            Id = guid,
+                            Id = interactionId,
                             Correct = firstCorrectAlternative.Correct,
                             GapId = gapIndex,
                             Score = firstCorrectAlternative.Score,
                             Value = firstCorrectAlternative.Value
                         });
-                        ++guid;
+                        ++interactionId;
                     }
                     ++gapIndex;
                 }
@@ -163,7 +164,7 @@ namespace MinoDex.Model.Item.Converters
                 List<TGapInteraction> solutionInteractions = new List<TGapInteraction>();
                 List<TGapInteraction> initialInteractions = new List<TGapInteraction>();
                 int gapIndex = 0;
-                int guid = 0;
+                int interactionId = 0;
                 texts.Add(new Text()
                 {
                     Value = question.SolutionInteractions[0].Value,
@@ -230,13 +231,13 @@ namespace MinoDex.Model.Item.Converters
                     });
                     solutionInteractions.Add(new TGapInteraction
                     {
-                        Id = guid,
+                        Id = interactionId,
                         Correct = false,
                         GapId = gapIndex,
                         Score = question.DefaultInteractionWrongScore,
                         Value = ""
                     });
-                    ++guid;
+                    ++interactionId;
 
                     if (typeof(TInlineGapsQuestion) == typeof(FillGapsQuestion))
                     {
@@ -244,13 +245,13 @@ namespace MinoDex.Model.Item.Converters
                         {
                             solutionInteractions.Add(new TGapInteraction
                             {
-                                Id = guid,
+                                Id = interactionId,
                                 Correct = keywordInteraction.Correct,
                                 GapId = gapIndex,
                                 Score = keywordInteraction.Score,
                                 Value = keywordInteraction.Value
                             });
-                            ++guid;
+                            ++interactionId;
                         }
                     }
                     else
@@ -259,13 +260,13 @@ namespace MinoDex.Model.Item.Converters
                         // answer, not the first alternative.
                         solutionInteractions.Add(new TGapInteraction
                         {
-                            Id = guid,
+                            Id = interactionId,
                             Correct = sk.Correct,
                             GapId = gapIndex,
                             Score = sk.Score,
                             Value = wordValueInText
                         });
-                        ++guid;
+                        ++interactionId;
 
                     }
 

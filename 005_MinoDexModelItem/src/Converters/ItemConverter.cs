@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using MinoDex.Model.Common.Enums;
 using MinoDex.Model.Item.Factories;
 using MinoDex.Model.Item.ItemContent;
-using Items_Item = MinoDex.Model.Item.Items.Item;
 
 namespace MinoDex.Model.Item.Converters
 {
@@ -13,11 +12,11 @@ namespace MinoDex.Model.Item.Converters
     /// </summary>
     public class ItemConverter : IItemConverter
     {
-        public Items_Item ConvertToContentItem(Items_Item item)
+        public Items.Item ConvertToContentItem(Items.Item item)
         {
             // The content object is shared with the source, so removing components below also
             // changes the source content.
-            var targetItem = ConvertItemBase<Items_Item>(item, ItemType.ContentItem);
+            var targetItem = ConvertItemBase<Items.Item>(item, ItemType.ContentItem);
             targetItem.Type = ItemType.ContentItem;
             // An item without a text component gets an empty one, so the text item always has
             // content to edit.
@@ -33,8 +32,8 @@ namespace MinoDex.Model.Item.Converters
         /// useDefaultInteractions is true the factory supplies the default interactions of that
         /// type.
         /// </summary>
-        protected TTarget ConvertItemBase<TTarget>(Items_Item item, ItemType targetType,
-                                              bool useDefaultInteractions = false) where TTarget : Items_Item, new()
+        protected TTarget ConvertItemBase<TTarget>(Items.Item item, ItemType targetType,
+                                              bool useDefaultInteractions = false) where TTarget : Items.Item, new()
         {
             var targetItem = useDefaultInteractions
                                  ? ItemFactory.CreateItem(targetType) as TTarget

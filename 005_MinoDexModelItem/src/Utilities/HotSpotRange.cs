@@ -172,11 +172,11 @@ namespace MinoDex.Model.Item.Utilities
 				var objectAHots = GetObjectHotSpotRanges(objectA, x);
 				var objectBHots = GetObjectHotSpotRanges(objectB, x);
 
-				foreach (var A in objectAHots)
+				foreach (var rangeA in objectAHots)
 				{
-					foreach (var B in objectBHots)
+					foreach (var rangeB in objectBHots)
 					{
-						if (DoHotSpotRangesOverlap(A, B))
+						if (DoHotSpotRangesOverlap(rangeA, rangeB))
 						{
 							return true;
 						}
@@ -280,14 +280,14 @@ namespace MinoDex.Model.Item.Utilities
 		/// Ranges overlap if they are identical or an endpoint of one lies strictly inside the
 		/// other; ranges that only share an endpoint, such as [0,5] and [5,9], do not overlap.
 		/// </summary>
-		private static bool DoHotSpotRangesOverlap(HotSpotRange HotSpotRangeA, HotSpotRange HotSpotRangeB)
+		private static bool DoHotSpotRangesOverlap(HotSpotRange rangeA, HotSpotRange rangeB)
 		{
 			return (
-				(HotSpotRangeA.Min == HotSpotRangeB.Min && HotSpotRangeA.Max == HotSpotRangeB.Max) ||
-				(HotSpotRangeA.Min < HotSpotRangeB.Min && HotSpotRangeB.Min < HotSpotRangeA.Max) ||
-				(HotSpotRangeA.Min < HotSpotRangeB.Max && HotSpotRangeB.Max < HotSpotRangeA.Max) ||
-				(HotSpotRangeB.Min < HotSpotRangeA.Min && HotSpotRangeA.Min < HotSpotRangeB.Max) ||
-				(HotSpotRangeB.Min < HotSpotRangeA.Max && HotSpotRangeA.Max < HotSpotRangeB.Max)
+				(rangeA.Min == rangeB.Min && rangeA.Max == rangeB.Max) ||
+				(rangeA.Min < rangeB.Min && rangeB.Min < rangeA.Max) ||
+				(rangeA.Min < rangeB.Max && rangeB.Max < rangeA.Max) ||
+				(rangeB.Min < rangeA.Min && rangeA.Min < rangeB.Max) ||
+				(rangeB.Min < rangeA.Max && rangeA.Max < rangeB.Max)
 			);
 		}
 

@@ -22,10 +22,10 @@ public class HtmlUtil
     {
         // Splits on plain spaces only; the empty pieces left by repeated spaces are skipped, so "a
         // b" is two words.
-        var tmp = StripAndDecodeHTML(str).Split(' ');
+        var words = StripAndDecodeHTML(str).Split(' ');
 
         var count = 0;
-        foreach (var word in tmp)
+        foreach (var word in words)
             if (word.Length > 0)
                 count++;
         return count;

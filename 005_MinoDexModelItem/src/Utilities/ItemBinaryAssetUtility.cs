@@ -32,10 +32,10 @@ public static class ItemBinaryAssetUtility
         regex = new Regex(@"""AttachedFiles""(?:\s|\n)*:(?:\s|\n)*\[(?:\s|\n)*((\{.*?""Id"":(?:\s|\n)*""?\d+""?.*?\}(?:,|\s|\n)*)+)\]", RegexOptions.Singleline);
         // Only the first AttachedFiles array is used; the Id scan below runs only inside that
         // matched text.
-        var match1 = regex.Match(jsonOrXml);
+        var attachedFilesMatch = regex.Match(jsonOrXml);
         // The quotes around the number are optional, so both "Id": 5 and "Id": "5" match.
         regex = new Regex(@"""Id""(?:\s|\n)*:(?:\s|\n)*""?(\d+)""?", RegexOptions.Singleline);
-        foreach (var match in regex.Matches(match1.Value))
+        foreach (var match in regex.Matches(attachedFilesMatch.Value))
         {
             var id = int.Parse(((Match)match).Groups[@"1"].Value);
             binaryAssetIds.Add(id);
