@@ -249,11 +249,11 @@ namespace MinoDex.Model.Item.Converters
                 }
             }
             
-            var list = result.GetInteractionComponentParent();
+            var parentComponents = result.GetInteractionComponentParent();
             // The sentence goes directly before the first interaction component; First throws if
             // the parent list has none.
-            list.Insert(
-                list.IndexOf(list.First(x => x.Type == ComponentType.InteractionComponent)),
+            parentComponents.Insert(
+                parentComponents.IndexOf(parentComponents.First(x => x.Type == ComponentType.InteractionComponent)),
                 new TextComponent
                 {
                     Html = text

@@ -552,7 +552,7 @@ public static class ItemFactory
     // unique across columns.
     if (firstColumnFixed)
     {
-      var drags2 = new[]
+      var secondColumnDrags = new[]
       {
         new Drag
         {
@@ -577,7 +577,7 @@ public static class ItemFactory
           Value = ""
         },
         Id = 1,
-        Drags = drags2,
+        Drags = secondColumnDrags,
         Hint = "",
         Feedback = ""
       });

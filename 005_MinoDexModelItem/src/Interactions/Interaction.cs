@@ -72,15 +72,15 @@ namespace MinoDex.Model.Item.Interactions
             }
 
             // test each element
-            List<Interaction> bb = new List<Interaction>(b);
+            List<Interaction> remaining = new List<Interaction>(b);
             // Works like a multiset: each match is removed, so duplicates in a must be matched by
             // the same number in b.
             foreach (Interaction x in a)
             {
                 int index = -1;
-                for (int j = 0; j < bb.Count; j++)
+                for (int j = 0; j < remaining.Count; j++)
                 {
-                    Interaction y = bb[j];
+                    Interaction y = remaining[j];
 
                     // When several elements match, the last match is the one removed.
                     if (x.Equals(y))
@@ -92,7 +92,7 @@ namespace MinoDex.Model.Item.Interactions
                 {
                     return false;
                 }
-                bb.RemoveAt(index);
+                remaining.RemoveAt(index);
             }
             return true;
         }
