@@ -30,7 +30,7 @@ namespace MinoDex.Model.Item.Behaviors
                 }
 
                 // Sums each gap's lowest possible score; gaps are scored independently.
-                return Gaps.Cast<TGap>().Sum(gap => GetMinimumScoreForGap(gap));
+                return Gaps.Sum(gap => GetMinimumScoreForGap(gap));
             }
         }
 
@@ -43,7 +43,7 @@ namespace MinoDex.Model.Item.Behaviors
                     return 0f;
                 }
 
-                return Gaps.Cast<TGap>().Sum(gap => GetMaximumScoreForGap(gap));
+                return Gaps.Sum(gap => GetMaximumScoreForGap(gap));
             }
         }
 
@@ -54,7 +54,7 @@ namespace MinoDex.Model.Item.Behaviors
         /// </summary>
         public float GetMinimumScoreForGap(TGap gap)
         {
-            return SolutionInteractions.Cast<TInteraction>().Where(interaction => interaction.GapId == gap.Id)
+            return SolutionInteractions.Where(interaction => interaction.GapId == gap.Id)
                 .Select(interaction => interaction.Score).Concat(new[] { 0f }).Min();
         }
 
@@ -64,7 +64,7 @@ namespace MinoDex.Model.Item.Behaviors
         /// </summary>
         public float GetMaximumScoreForGap(TGap gap)
         {
-            return SolutionInteractions.Cast<TInteraction>().Where(interaction => interaction.GapId == gap.Id)
+            return SolutionInteractions.Where(interaction => interaction.GapId == gap.Id)
                 .Select(interaction => interaction.Score).Concat(new[] { 0f }).Max();
         }
 

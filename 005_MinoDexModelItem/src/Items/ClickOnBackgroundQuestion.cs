@@ -117,7 +117,6 @@ namespace MinoDex.Model.Item.Items
                 .ToList();
 
             var chosenHotspots = answer.Interactions
-                .Cast<ClickOnBackgroundInteraction>()
                 .Select(x => x.HotspotId)
                 .ToList();
 

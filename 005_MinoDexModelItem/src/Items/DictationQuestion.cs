@@ -25,14 +25,14 @@ namespace MinoDex.Model.Item.Items
         /// above zero.
         /// </summary>
         public override float CalculatedMinimumScore =>
-            new List<float> { 0 }.Concat(SolutionInteractions.Cast<TextInteraction>()
-        .   Where(interaction => !interaction.Correct)
-        .   Select(interaction => interaction.Score)).Min();
+            new List<float> { 0 }.Concat(SolutionInteractions
+                .Where(interaction => !interaction.Correct)
+                .Select(interaction => interaction.Score)).Min();
 
         /// <summary>
         /// Maximum is the best single entry score, never below zero.
         /// </summary>
         public override float CalculatedMaximumScore =>
-            new List<float> { 0 }.Concat(SolutionInteractions.Cast<TextInteraction>().Select(interaction => interaction.Score)).Max();
+            new List<float> { 0 }.Concat(SolutionInteractions.Select(interaction => interaction.Score)).Max();
     }
 }

@@ -34,7 +34,7 @@ namespace MinoDex.Model.Item.Items
             {
                 if (Gaps == null || Gaps.Length < 1) return 0;
 
-                return Gaps.Cast<TargetInline>().Select(gap => GetMinimumScoreForGap(gap)).Sum();
+                return Gaps.Select(gap => GetMinimumScoreForGap(gap)).Sum();
             }
         }
 
@@ -47,7 +47,7 @@ namespace MinoDex.Model.Item.Items
             {
                 if (Gaps == null || Gaps.Length < 1) return 0;
 
-                return Gaps.Cast<TargetInline>().Select(gap => GetMaximumScoreForGap(gap)).Sum();
+                return Gaps.Select(gap => GetMaximumScoreForGap(gap)).Sum();
             }
         }
 

@@ -56,7 +56,7 @@ namespace MinoDex.Model.Item.Items
             {
                 if (SolutionInteractions == null || SolutionInteractions.Length == 0) return 0;
 
-                return SolutionInteractions.Cast<ChoiceInteraction>().Where(interaction => interaction.Correct).Select(interaction => interaction.Score).Sum();
+                return SolutionInteractions.Where(interaction => interaction.Correct).Select(interaction => interaction.Score).Sum();
             }
         }
 

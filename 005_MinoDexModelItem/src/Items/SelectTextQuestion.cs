@@ -29,7 +29,7 @@ namespace MinoDex.Model.Item.Items
             {
                 // Per category, either the category's recalculated minimum or the sum of its
                 // negative solution scores. Categories and SolutionInteractions must be non-null.
-                return Categories.Select(category => new { category, categoryScore = this.SolutionInteractions.Cast<SelectTextInteraction>().Where(interaction => interaction.CategoryId == category.Id && interaction.Score < 0).Sum(interaction => interaction.Score) })
+                return Categories.Select(category => new { category, categoryScore = SolutionInteractions.Where(interaction => interaction.CategoryId == category.Id && interaction.Score < 0).Sum(interaction => interaction.Score) })
                     .Sum(a => a.category.RecalculateScore ? a.category.RecalculatedMinimumScore : a.categoryScore);
             }
         }
@@ -40,7 +40,7 @@ namespace MinoDex.Model.Item.Items
             {
                 // Per category, either the recalculated maximum or the sum of its positive
                 // solution scores. Interactions whose category is not listed are ignored.
-                return Categories.Select(category => new { category, categoryScore = this.SolutionInteractions.Cast<SelectTextInteraction>().Where(interaction => interaction.CategoryId == category.Id && interaction.Score > 0).Sum(interaction => interaction.Score) })
+                return Categories.Select(category => new { category, categoryScore = SolutionInteractions.Where(interaction => interaction.CategoryId == category.Id && interaction.Score > 0).Sum(interaction => interaction.Score) })
                     .Sum(a => a.category.RecalculateScore ? a.category.RecalculatedMaximumScore : a.categoryScore);
             }
         }

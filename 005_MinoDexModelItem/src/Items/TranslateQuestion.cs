@@ -19,7 +19,7 @@ namespace MinoDex.Model.Item.Items
                 // Only one answer interaction is scored, so the range is the single lowest
                 // incorrect score. The appended zero keeps the minimum at or below zero and avoids
                 // Min throwing on an empty set.
-                return this.SolutionInteractions.Cast<TextInteraction>().Where(interaction => !interaction.Correct).Select(interaction => interaction.Score).Concat(new[] { 0.0f }).Min();
+                return SolutionInteractions.Where(interaction => !interaction.Correct).Select(interaction => interaction.Score).Concat(new[] { 0.0f }).Min();
             }
         }
 
@@ -28,7 +28,7 @@ namespace MinoDex.Model.Item.Items
             get
             {
                 // The best single solution score, never below zero.
-                return this.SolutionInteractions.Cast<TextInteraction>().Select(interaction => interaction.Score).Concat(new[] { 0.0f }).Max();
+                return SolutionInteractions.Select(interaction => interaction.Score).Concat(new[] { 0.0f }).Max();
             }
         }
     }
